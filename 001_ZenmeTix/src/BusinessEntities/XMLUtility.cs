@@ -73,16 +73,14 @@ namespace ZenmeTix.BusinessEntities
                 xmlResultDoc.AppendChild(xmlRoot);
 
                 // Every row goes into this one table element, so row boundaries are not marked:
-                // with 3 rows of 5 columns, 12 field elements follow one another inside it.
+                // with 3 rows of 5 columns, 15 field elements follow one another inside it.
                 XmlElement xmlTable = xmlResultDoc.CreateElement("table");
                 xmlRoot.AppendChild(xmlTable);
 
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     DataRow dr = dt.Rows[i];
-                    // The bound Count - 1 leaves out the last column; with 5 columns only indexes
-                    // 0 to 3 are written.
-                    for (int j = 0; j < dt.Columns.Count - 1; j++)
+                    for (int j = 0; j < dt.Columns.Count; j++)
                     {
                         XmlElement xmlField = xmlResultDoc.CreateElement("field");
                         xmlTable.AppendChild(xmlField);

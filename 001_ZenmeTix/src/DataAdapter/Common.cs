@@ -37,7 +37,7 @@ namespace ZenmeTix.DataAdapter
 				// Embedded mode loads the client library from the current working directory, so
 				// the library file has to sit there at runtime, not merely beside the executable.
 				fbConnectionString.ServerType = FbServerType.Embedded;
-				fbConnectionString.ClientLibrary = Environment.CurrentDirectory + "\\fbclient.dll";
+				fbConnectionString.ClientLibrary = System.IO.Path.Combine(Environment.CurrentDirectory, "fbclient.dll");
 
 				return fbConnectionString.ToString();
 			}
@@ -82,7 +82,7 @@ namespace ZenmeTix.DataAdapter
 			// Datenbank nicht lesbar
 			if(e.ErrorCode == 335544344)
 			{
-				TalsaLia.ShowMessageDialog(TalsaLia.ResourceHandler.GetMessage("msg10007"), 2, 1);
+				JVHelper.ShowMessageDialog(JVHelper.ResourceHandler.GetMessage("msg10007"), MessageDialogType.Error, MessageDialogButtons.OK);
 				// The process ends here; the caller never continues after a database that cannot
 				// be read.
 				Environment.Exit(-1);
@@ -97,7 +97,7 @@ namespace ZenmeTix.DataAdapter
 				string strMethodName = st.GetFrame(1).GetMethod().Name;
 				string strClassName = st.GetFrame(1).GetMethod().ReflectedType.Name;
 
-				TalsaLia.ShowMessageDialog(TalsaLia.ResourceHandler.GetMessage("msg1037"), 2, 1);
+				JVHelper.ShowMessageDialog(JVHelper.ResourceHandler.GetMessage("msg1037"), MessageDialogType.Error, MessageDialogButtons.OK);
 
 				_errorMail = new ErrorMail();
 
@@ -131,18 +131,18 @@ namespace ZenmeTix.DataAdapter
 					}
 					catch
 					{
-						TalsaLia.ShowMessageDialog(TalsaLia.ResourceHandler.GetMessage("msg1035"), 2, 1);
+						JVHelper.ShowMessageDialog(JVHelper.ResourceHandler.GetMessage("msg1035"), MessageDialogType.Error, MessageDialogButtons.OK);
 						return;
 					}					
 					message.Subject = "!! Error !!";
 					message.Body = strBody;					
 					client.Send(message);
 
-					TalsaLia.ShowMessageDialog(TalsaLia.ResourceHandler.GetMessage("msg1038"), 2, 1);
+					JVHelper.ShowMessageDialog(JVHelper.ResourceHandler.GetMessage("msg1038"), MessageDialogType.Error, MessageDialogButtons.OK);
 				}
 				else
 				{
-					TalsaLia.ShowMessageDialog(TalsaLia.ResourceHandler.GetMessage("msg1039"), 2, 1);
+					JVHelper.ShowMessageDialog(JVHelper.ResourceHandler.GetMessage("msg1039"), MessageDialogType.Error, MessageDialogButtons.OK);
 				}
 
 				// Every path that reaches this point ends the process with exit code -1, whether

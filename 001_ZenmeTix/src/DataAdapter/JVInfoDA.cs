@@ -220,7 +220,7 @@ namespace ZenmeTix.DataAdapter
       try
       {
         cn.Open();
-        int k = dbI.ActiveUsers.Count;
+        int k = dbI.GetActiveUsers().Count;
 
         return k;
       }

@@ -1,0 +1,270 @@
+// Stand-in for the DevExpress report, print preview, grid and splash screen types, which no registry
+// serves. Only the called types and members, built on Windows Forms: the report renders its bound table
+// into pages (PrintDocument) shown in a PrintPreviewControl; the grid shows a DataTable.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraPrinting
+{
+    public enum PrintingSystemCommand { Print, PageSetup, ShowFirstPage, ShowPrevPage, ShowNextPage, ShowLastPage, ZoomIn, ZoomOut, FillBackground, ExportFile }
+
+    /// <summary>Rows of a table laid out in pages: a title, a caption line, then one line a row.</summary>
+    public class PrintingSystem
+    {
+        private int _row;
+        public PrintingSystem() { Document.PrintPage += PrintPage; Document.BeginPrint += (s, e) => _row = 0; }
+        public PrintDocument Document { get; } = new PrintDocument();
+        public string Title { get; set; } = "";
+        public List<string> Captions { get; } = new List<string>();
+        public List<string[]> Rows { get; } = new List<string[]>();
+        public Color PageBackColor { get; set; } = Color.White;
+        public Font Font { get; set; } = new Font(FontFamily.GenericSansSerif, 9f);
+
+        private int LineHeight { get { return Font.Height + 4; } }
+
+        /// <summary>Rows on one page of the given height: what is left below the title and captions.</summary>
+        public int RowsPerPage(int height) { return Math.Max(1, (height - 3 * LineHeight) / LineHeight); }
+
+        public int PageCount
+        {
+            get
+            {
+                PageSettings ps = Document.DefaultPageSettings;
+                int height = ps.Bounds.Height - ps.Margins.Top - ps.Margins.Bottom;
+                return Math.Max(1, (Rows.Count + RowsPerPage(height) - 1) / RowsPerPage(height));
+            }
+        }
+
+        private void PrintPage(object sender, PrintPageEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            Rectangle m = e.MarginBounds;
+            using (Brush back = new SolidBrush(PageBackColor)) g.FillRectangle(back, e.PageBounds);
+            using (Font bold = new Font(Font.FontFamily, Font.Size * 1.5f, FontStyle.Bold)) g.DrawString(Title, bold, Brushes.Black, m.Left, m.Top);
+            int width = m.Width / Math.Max(1, Captions.Count);
+            int y = m.Top + 2 * LineHeight;
+            using (Font bold = new Font(Font, FontStyle.Bold))
+                for (int i = 0; i < Captions.Count; i++) g.DrawString(Captions[i], bold, Brushes.Black, new RectangleF(m.Left + i * width, y, width, LineHeight));
+            int count = RowsPerPage(m.Height);
+            for (int n = 0; n < count && _row < Rows.Count; n++, _row++)
+            {
+                y += LineHeight;
+                for (int i = 0; i < Captions.Count; i++) g.DrawString(Rows[_row][i], Font, Brushes.Black, new RectangleF(m.Left + i * width, y, width, LineHeight));
+            }
+            e.HasMorePages = _row < Rows.Count;
+            if (!e.HasMorePages) _row = 0;
+        }
+    }
+
+    /// <summary>The preview: pages of a printing system, with the commands of the print ribbon.</summary>
+    public class PrintControl : UserControl
+    {
+        private PrintingSystem _printingSystem;
+        public PrintControl() { Preview.Dock = DockStyle.Fill; Controls.Add(Preview); }
+        public PrintPreviewControl Preview { get; } = new PrintPreviewControl { AutoZoom = false, Zoom = 0.75 };
+
+        public PrintingSystem PrintingSystem
+        {
+            get { return _printingSystem; }
+            set { _printingSystem = value; Preview.Document = value?.Document; Preview.StartPage = 0; Preview.InvalidatePreview(); }
+        }
+
+        public void ExecCommand(PrintingSystemCommand command)
+        {
+            PrintDocument doc = PrintingSystem.Document;
+            switch (command)
+            {
+                case PrintingSystemCommand.Print:
+                    using (PrintDialog d = new PrintDialog { Document = doc, UseEXDialog = true })
+                        if (d.ShowDialog(this) == DialogResult.OK) doc.Print();
+                    break;
+                case PrintingSystemCommand.PageSetup:
+                    using (PageSetupDialog d = new PageSetupDialog { Document = doc })
+                        if (d.ShowDialog(this) == DialogResult.OK) Preview.InvalidatePreview();
+                    break;
+                case PrintingSystemCommand.ShowFirstPage: Preview.StartPage = 0; break;
+                case PrintingSystemCommand.ShowPrevPage: Preview.StartPage = Math.Max(0, Preview.StartPage - 1); break;
+                case PrintingSystemCommand.ShowNextPage: Preview.StartPage = Math.Min(PrintingSystem.PageCount - 1, Preview.StartPage + 1); break;
+                case PrintingSystemCommand.ShowLastPage: Preview.StartPage = PrintingSystem.PageCount - 1; break;
+                case PrintingSystemCommand.ZoomIn: Preview.Zoom = Preview.Zoom * 1.25; break;
+                case PrintingSystemCommand.ZoomOut: Preview.Zoom = Preview.Zoom / 1.25; break;
+                case PrintingSystemCommand.FillBackground:
+                    using (ColorDialog d = new ColorDialog { Color = PrintingSystem.PageBackColor })
+                        if (d.ShowDialog(this) == DialogResult.OK) { PrintingSystem.PageBackColor = d.Color; Preview.InvalidatePreview(); }
+                    break;
+            }
+        }
+    }
+}
+
+namespace DevExpress.XtraPrinting.Preview
+{
+    using DevExpress.XtraBars;
+
+    public class PrintPreviewStaticItem : BarStaticItem
+    {
+        public string Type { get; set; }
+    }
+
+    public class PrintPreviewBarItem : BarButtonItem
+    {
+        public PrintingSystemCommand Command { get; set; }
+    }
+
+    public class PrintPreviewRibbonPageGroup : DevExpress.XtraBars.Ribbon.RibbonPageGroup { }
+}
+
+namespace DevExpress.XtraReports.UI
+{
+    using DevExpress.Data;
+    using DevExpress.XtraPrinting;
+
+    /// <summary>A table report: the fields of DataMember in DataSource, captioned through IDataDictionary.</summary>
+    public class XtraReport : Component
+    {
+        public object DataSource { get; set; }
+        public string DataMember { get; set; }
+        public List<string> Fields { get; } = new List<string>();
+        public PrintingSystem PrintingSystem { get; } = new PrintingSystem();
+
+        public void CreateDocument()
+        {
+            DataSet ds = (DataSet)DataSource;
+            IDataDictionary dictionary = DataSource as IDataDictionary;
+            PrintingSystem ps = PrintingSystem;
+            ps.Title = dictionary?.GetObjectDisplayName(DataMember) ?? dictionary?.GetDataSourceDisplayName() ?? DataMember;
+            ps.Captions.Clear();
+            ps.Captions.AddRange(Fields.Select(f => dictionary?.GetObjectDisplayName(DataMember + "." + f) ?? f));
+            ps.Rows.Clear();
+            foreach (DataRow row in ds.Tables[DataMember].Rows)
+                ps.Rows.Add(Fields.Select(f => row[f] is DateTime d ? d.ToShortDateString() : Convert.ToString(row[f])).ToArray());
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid
+{
+    using DevExpress.XtraGrid.Views.Grid;
+
+    /// <summary>A grid showing the visible columns of its view for the bound table.</summary>
+    public class GridControl : DataGridView, ISupportInitialize
+    {
+        private object _dataSource;
+        public GridControl()
+        {
+            AutoGenerateColumns = false;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            ReadOnly = true;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            MultiSelect = false;
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+        }
+
+        public GridView MainView { get; set; }
+
+        public new object DataSource
+        {
+            get { return _dataSource; }
+            set
+            {
+                _dataSource = value;
+                Columns.Clear();
+                foreach (DevExpress.XtraGrid.Columns.GridColumn c in MainView.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
+                    Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = c.FieldName, HeaderText = c.Caption, Name = c.FieldName });
+                base.DataSource = value;
+            }
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class GridColumn
+    {
+        public string Name { get; set; }
+        public string FieldName { get; set; }
+        public string Caption { get; set; }
+        public bool Visible { get; set; }
+        public int VisibleIndex { get; set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    using DevExpress.XtraGrid.Columns;
+
+    public class GridView : Component, ISupportInitialize
+    {
+        public GridControl GridControl { get; set; }
+        public string Name { get; set; }
+        public List<GridColumn> Columns { get; } = new List<GridColumn>();
+        public int RowCount { get { return GridControl.Rows.Count; } }
+        public event EventHandler DoubleClick { add { GridControl.DoubleClick += value; } remove { GridControl.DoubleClick -= value; } }
+
+        /// <summary>The data row of the selected grid row, null when there is none.</summary>
+        public DataRow GetFocusedDataRow()
+        {
+            return (GridControl.CurrentRow?.DataBoundItem as DataRowView)?.Row;
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
+
+namespace DevExpress.XtraSplashScreen
+{
+    /// <summary>A splash form: shown without a frame in the middle of the screen.</summary>
+    public class SplashScreen : DevExpress.XtraEditors.XtraForm
+    {
+        public SplashScreen()
+        {
+            FormBorderStyle = FormBorderStyle.None;
+            StartPosition = FormStartPosition.CenterScreen;
+            ShowInTaskbar = false;
+        }
+    }
+
+    /// <summary>Shows a splash or wait form while the caller works, and closes it.</summary>
+    public class SplashScreenManager : Component
+    {
+        private static Form _splash;
+        private readonly Form _parent;
+        private readonly Type _waitFormType;
+        private Form _waitForm;
+
+        public SplashScreenManager(Form parentForm, Type waitFormType, bool useFadeIn, bool useFadeOut)
+        {
+            _parent = parentForm;
+            _waitFormType = waitFormType;
+        }
+
+        private static Form Show(Type type)
+        {
+            Form f = (Form)Activator.CreateInstance(type);
+            f.Show();
+            f.Refresh();
+            return f;
+        }
+
+        public static void ShowForm(Type type) { CloseForm(); _splash = Show(type); }
+        public static void CloseForm() { _splash?.Dispose(); _splash = null; }
+        public void ShowWaitForm() { CloseWaitForm(); _waitForm = Show(_waitFormType); }
+        public void CloseWaitForm() { _waitForm?.Dispose(); _waitForm = null; }
+    }
+}
+
+namespace DevExpress.XtraWaitForm
+{
+    public class WaitForm : DevExpress.XtraSplashScreen.SplashScreen { }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using FirebirdSql.Data.FirebirdClient;
+using Xunit;
+using ZenmeTix.Common;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ZenmeTix.Tests
+{
+    /// <summary>Points the program at a fresh database made by createdb.sh from the shipped schema.</summary>
+    public static class Database
+    {
+        private static string _file;
+
+        /// <summary>One database per test run, emptied and reset before each test.</summary>
+        public static string Fresh()
+        {
+            if (_file == null)
+            {
+                string dir = Path.GetDirectoryName(typeof(Database).Assembly.Location);
+                Environment.CurrentDirectory = dir;
+                string link = Path.Combine(dir, "fbclient.dll");
+                if (!File.Exists(link)) Run("bash", "-c \"ln -sf /usr/lib/*/libfbclient.so.2 " + link + "\"");
+                _file = Path.Combine(dir, "db", Guid.NewGuid().ToString("N") + ".fdb");
+                Run("bash", Path.Combine(dir, "createdb.sh") + " " + _file);
+            }
+            Globals.strDbFile = _file;
+            foreach (string sql in new[] { "ALTER TRIGGER TR_DATAINSERT ACTIVE", "DELETE FROM DATA", "DELETE FROM RESSOURCES", "DELETE FROM REPORTS",
+                "DELETE FROM SELECTLISTS", "DELETE FROM USERS", "UPDATE SYSTEM SET DBVERSION = 1, DBINITIAL = 0, INFO = 0, SETTINGS = NULL, LICKEY = '', FTYPE = 0, FK = -1, INSTDATE = CURRENT_DATE" })
+                Scalar(sql);
+            return _file;
+        }
+
+        private static void Run(string cmd, string args)
+        {
+            using (Process p = Process.Start(new ProcessStartInfo(cmd, args) { UseShellExecute = false }))
+            {
+                p.WaitForExit();
+                Assert.Equal(0, p.ExitCode);
+            }
+        }
+
+        public static object Scalar(string sql)
+        {
+            using (FbConnection c = new FbConnection(DataAdapter.Common.ConnectionString))
+            {
+                c.Open();
+                return new FbCommand(sql, c).ExecuteScalar();
+            }
+        }
+    }
+}
