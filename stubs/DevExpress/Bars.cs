@@ -338,7 +338,7 @@ namespace DevExpress.XtraBars.Ribbon
             foreach (RibbonPage page in AllPages.Where(p => p.Visible))
             {
                 RibbonPage current = page;
-                RadioButton tab = new RadioButton { Appearance = Appearance.Button, AutoSize = true, Text = page.Text, Checked = page == _selectedPage };
+                RadioButton tab = new RadioButton { Appearance = Appearance.Button, AutoSize = true, MinimumSize = new Size(0, 40), Text = page.Text, Checked = page == _selectedPage };
                 tab.Click += (s, e) => SelectedPage = current;
                 _top.Controls.Add(tab);
             }
@@ -346,8 +346,8 @@ namespace DevExpress.XtraBars.Ribbon
             {
                 foreach (RibbonPageGroup group in _selectedPage.Groups.Where(g => g.Visible))
                 {
-                    GroupBox box = new GroupBox { Text = group.Text, AutoSize = true, Dock = DockStyle.Left };
-                    FlowLayoutPanel flow = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, WrapContents = false };
+                    GroupBox box = new GroupBox { Text = group.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
+                    FlowLayoutPanel flow = new FlowLayoutPanel { Location = new Point(3, 16), AutoSize = true, WrapContents = false };
                     foreach (BarItem item in group.ItemLinks)
                         flow.Controls.Add(item is RibbonGalleryBarItem gallery ? gallery.CreateGalleryControl() : item.CreateControl());
                     box.Controls.Add(flow);

@@ -1,0 +1,58 @@
+namespace ZenmeTix.Presentation
+{
+    partial class FreePrompt
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.lblText = new DevExpress.XtraEditors.LabelControl();
+            this.btnOK = new DevExpress.XtraEditors.SimpleButton();
+            this.SuspendLayout();
+            // 
+            // lblText
+            // 
+            this.lblText.Location = new System.Drawing.Point(12, 12);
+            this.lblText.Name = "lblText";
+            this.lblText.Size = new System.Drawing.Size(360, 75);
+            // 
+            // btnOK
+            // 
+            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnOK.Location = new System.Drawing.Point(297, 98);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(75, 25);
+            this.btnOK.Text = "&OK";
+            // 
+            // FreePrompt
+            // 
+            this.AcceptButton = this.btnOK;
+            this.ClientSize = new System.Drawing.Size(384, 135);
+            this.Controls.Add(this.lblText);
+            this.Controls.Add(this.btnOK);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FreePrompt";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Full edition";
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private DevExpress.XtraEditors.LabelControl lblText;
+        private DevExpress.XtraEditors.SimpleButton btnOK;
+    }
+}

@@ -1,0 +1,10 @@
+#!/usr/bin/env bash
+# Builds ZenmeTix into out/, creates its database from the schema when it is missing, puts the
+# Firebird client link (fbclient.dll) and the updater stand-in in the working directory, and starts it under Mono.
+set -e
+cd "$(dirname "$0")"
+dotnet build 003_ZenmeTixPresentation -o out -v q -nologo
+cd out
+ln -sf /usr/lib/*/libfbclient.so.2 fbclient.dll
+[ -f Data/ZENMETIX.FDB ] || bash createdb.sh Data/ZENMETIX.FDB
+MONO_IOMAP=all exec mono ZenmeTix.exe "$@"
