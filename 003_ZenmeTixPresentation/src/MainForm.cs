@@ -118,6 +118,15 @@ namespace ZenmeTix.Presentation
                 WindowState = FormWindowState.Maximized;
             }
 
+            // Automatische Updateprüfung, sobald das Intervall seit der letzten Prüfung vergangen ist
+            if ((m_SystemSettingsBE.SetGenerell.AutomaticUpdateCheck == 1) && (DateTime.Now >= m_SystemSettingsBE.SetGenerell.LastUpdateCheck.AddDays(m_SystemSettingsBE.SetGenerell.UpdateCheckDayIntervall)))
+            {
+                m_SystemSettingsBE.SetGenerell.LastUpdateCheck = DateTime.Now;
+                m_SystemDA.UpdateGlobalSettings(m_SystemSettingsBE);
+                fUpdate = new Update();
+                fUpdate.ShowDialog();
+            }
+
             SetFormText();
         }
 
