@@ -35,8 +35,16 @@ namespace DevExpress.XtraPrinting
         {
             get
             {
-                PageSettings ps = Document.DefaultPageSettings;
-                int height = ps.Bounds.Height - ps.Margins.Top - ps.Margins.Bottom;
+                int height;
+                try
+                {
+                    PageSettings ps = Document.DefaultPageSettings;
+                    height = ps.Bounds.Height - ps.Margins.Top - ps.Margins.Bottom;
+                }
+                catch (InvalidPrinterException)
+                {
+                    height = 900; // no printer: a letter page with one-inch margins
+                }
                 return Math.Max(1, (Rows.Count + RowsPerPage(height) - 1) / RowsPerPage(height));
             }
         }

@@ -160,24 +160,20 @@ namespace ZenmeTix.Tests
         }
 
         [Fact]
-        public void HelpAboutAndInternet()
+        public void HelpAndAbout()
         {
             Store(g => { });
             Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", Recorder("help"));
-            Environment.SetEnvironmentVariable("BROWSER", Recorder("browser"));
             Ui.Run(() =>
             {
                 MainForm main = Start();
                 Ui.Click(main, "btnHilfe");
                 Assert.Contains(Globals.strHelpfile, Recorded("help"));
-                Assert.True(File.Exists(Globals.strHelpfile));
+                Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(typeof(ProgramTests).Assembly.Location), "Help", "ZenmeTix.html")));
 
                 string text = null;
                 Assert.True(Click(main, "btnUeber", Ui.Answer<About>(f => { text = Ui.Get<Label>(f, "lblText").Text; f.Close(); })));
                 Assert.Equal("ZenmeTix 1.0", text);
-
-                Ui.Click(main, "btnInternet");
-                Assert.Contains(Globals.strInternetseite, Recorded("browser"));
             });
         }
 

@@ -1,0 +1,149 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraPrinting.Preview;
+using Xunit;
+using ZenmeTix.BusinessEntities;
+using ZenmeTix.Common;
+using ZenmeTix.DataAdapter;
+using ZenmeTix.Presentation;
+
+namespace ZenmeTix.Tests
+{
+    /// <summary>Add, edit, delete and print readings through Daten as MainForm opens it.</summary>
+    public class ReadingsTests
+    {
+        public ReadingsTests() { Database.Fresh(); }
+
+        private static MainForm Start(int warnOnDelete)
+        {
+            SystemSettingsBE s = new SystemDA().LoadGlobalSettings();
+            s.SetGenerell.AutomaticUpdateCheck = 0;
+            s.SetGenerell.WarnOnDelete = warnOnDelete;
+            new SystemDA().UpdateGlobalSettings(s);
+            new SystemDA().UpdateFreeReg();
+            MainForm main = new MainForm();
+            main.Show();
+            Ui.Pump();
+            return main;
+        }
+
+        private static void Enter(DatenEdit f, string person, string systolic)
+        {
+            f.txtPerson.Text = person;
+            f.dateDate.EditValue = new DateTime(2026, 12, 2);
+            f.txtSystolic.Text = systolic;
+            f.txtDiastolic.Text = "80";
+            f.txtPulse.Text = "62";
+        }
+
+        private static DataRow[] Rows() { return new DataDA().LoadAll().Rows.Cast<DataRow>().ToArray(); }
+
+        [Fact]
+        public void NewAndEdit_ValidateComputePulsePressureAndReload()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = Start(0);
+                Daten daten = main.fDaten;
+                string error = null;
+                Ui.Answer<DatenEdit>(f =>
+                {
+                    Enter(f, "Anna", "");
+                    Ui.Get<Button>(f, "btnOK").PerformClick();
+                    error = f.dxValidationProvider1.GetError(f.txtSystolic);
+                    Assert.True(f.Visible);
+                    f.txtSystolic.Text = "abc";
+                    Ui.Get<Button>(f, "btnOK").PerformClick();
+                    Assert.True(f.Visible);
+                    f.txtSystolic.Text = "130";
+                    Ui.Get<Button>(f, "btnOK").PerformClick();
+                });
+                Ui.Click(daten, "btnNew");
+                Assert.NotEqual("", error);
+                Assert.Equal(50, Convert.ToInt32(Rows().Single()["INT4"]));
+                Assert.Equal(1, daten.gridView1.RowCount);
+
+                Ui.Answer<DatenEdit>(f => { Assert.Equal("Anna", f.txtPerson.Text); f.txtSystolic.Text = "150"; Ui.Get<Button>(f, "btnOK").PerformClick(); });
+                Ui.Click(daten, "btnEdit");
+                Assert.Equal(70, Convert.ToInt32(Rows().Single()["INT4"]));
+                Assert.Equal("150", daten.gridControl1.Rows[0].Cells["INT1"].FormattedValue);
+            });
+        }
+
+        [Fact]
+        public void Delete_AsksFirstOnlyWhenWarnOnDeleteIsOne()
+        {
+            for (int i = 0; i < 2; i++) new DataDA().InsertData(new DataBE { RESNAME = "P" + i, DATE1 = DateTime.Today });
+            Ui.Run(() =>
+            {
+                Daten daten = Start(1).fDaten;
+                Assert.True(Click(daten, Ui.Answer<ZenmeTixMessage>(f => f.Close())));
+                Assert.Equal(2, Rows().Length);
+                Assert.True(Click(daten, Ui.Answer<ZenmeTixMessage>(f => f.DialogResult = DialogResult.OK)));
+                Assert.Single(Rows());
+                Assert.Equal(1, daten.gridView1.RowCount);
+            });
+            Ui.Run(() =>
+            {
+                Daten daten = Start(0).fDaten;
+                Assert.False(Click(daten, Ui.Answer<ZenmeTixMessage>(f => f.Close())));
+                Assert.Empty(Rows());
+            });
+        }
+
+        private static bool Click(Daten daten, Func<bool> question)
+        {
+            Ui.Click(daten, "btnDelete");
+            return question();
+        }
+
+        [Fact]
+        public void PrintReport_PreviewPagesZoomAndExport()
+        {
+            for (int i = 0; i < 120; i++) new DataDA().InsertData(new DataBE { RESNAME = "P" + i, DATE1 = DateTime.Today, INT1 = 120, INT2 = 80, INT4 = 40, NOTE = "n" + i });
+            Ui.Run(() =>
+            {
+                MainForm main = Start(0);
+                Daten daten = main.fDaten;
+                Assert.True(main.rpgPrint.Visible);
+                Assert.Equal("Print report", main.rpgPrint.Text);
+                Assert.Equal(6, main.rpgPrint.Groups.Count);
+                main.rbcMain.SelectedPage = main.rpgPrint;
+                Assert.True(daten.printControl1.Visible);
+
+                PrintingSystem ps = daten.report1.PrintingSystem;
+                Assert.Equal("Bloodpressurevalues", ps.Title);
+                Assert.Equal(new[] { "Person", "Date", "Systolic", "Diastolic", "Pulse", "Pulsepressure", "Notes" }, ps.Captions);
+                Assert.Equal(120, ps.Rows.Count);
+                Assert.True(ps.PageCount > 1);
+
+                PrintPreviewControl preview = daten.printControl1.Preview;
+                Command(daten, 4, PrintingSystemCommand.ShowNextPage);
+                Assert.Equal(1, preview.StartPage);
+                Command(daten, 4, PrintingSystemCommand.ShowLastPage);
+                Assert.Equal(ps.PageCount - 1, preview.StartPage);
+                Command(daten, 4, PrintingSystemCommand.ShowFirstPage);
+                Assert.Equal(0, preview.StartPage);
+                double zoom = preview.Zoom;
+                Command(daten, 5, PrintingSystemCommand.ZoomIn);
+                Assert.True(preview.Zoom > zoom);
+
+                string file = Path.GetTempFileName();
+                daten.ExportReport(file);
+                string xml = File.ReadAllText(file);
+                Assert.Equal(120 * new DataBE().CreateEmptyDataTable().Columns.Count, xml.Split(new[] { "<field>" }, StringSplitOptions.None).Length - 1);
+                Assert.Contains("<name>NOTE</name>", xml);
+            });
+        }
+
+        private static void Command(Daten daten, int group, PrintingSystemCommand command)
+        {
+            DevExpress.XtraBars.Ribbon.RibbonPageGroup g = Ui.Get<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(daten, "printPreviewRibbonPageGroup" + group);
+            g.ItemLinks.OfType<PrintPreviewBarItem>().Single(i => i.Command == command).PerformClick();
+        }
+    }
+}
