@@ -80,17 +80,12 @@ namespace DevExpress.XtraBars
 
     public class BarStaticItem : BarItem { }
 
-    public class BarItemLinks : List<BarItem>
-    {
-        public void Add(BarItem item, bool beginGroup) { Add(item); }
-    }
-
     /// <summary>A drop-down menu of bar items.</summary>
     public class PopupMenu : Component, ISupportInitialize
     {
         public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }
-        public BarItemLinks ItemLinks { get; } = new BarItemLinks();
+        public OwnedCollectionLinks ItemLinks { get; } = new OwnedCollectionLinks(() => { });
         public string Name { get; set; }
         public RibbonControl Ribbon { get; set; }
 
@@ -250,8 +245,6 @@ namespace DevExpress.XtraBars.Ribbon
         public bool ShowCustomizeItem { get; set; }
     }
 
-    public class ExpandCollapseItem : BarButtonItem { }
-
     /// <summary>The ribbon: application button and toolbar, a tab per visible page, the selected page's groups.</summary>
     public class RibbonControl : UserControl, ISupportInitialize
     {
@@ -271,12 +264,11 @@ namespace DevExpress.XtraBars.Ribbon
             Toolbar.ItemLinks = new OwnedCollectionLinks(LayoutRibbon);
             Controls.Add(_groups);
             Controls.Add(_top);
-            DevExpress.LookAndFeel.UserLookAndFeel.Default.StyleChanged += (s, e) => BackColor = DevExpress.LookAndFeel.UserLookAndFeel.Default.BackColor;
         }
 
         public PopupMenu ApplicationButtonDropDownControl { get; set; }
         public RibbonControlColorScheme ColorScheme { get; set; }
-        public ExpandCollapseItem ExpandCollapseItem { get; } = new ExpandCollapseItem();
+        public BarButtonItem ExpandCollapseItem { get; } = new BarButtonItem();
         public object Images { get; set; }
         public object LargeImages { get; set; }
         public List<BarItem> Items { get; } = new List<BarItem>();

@@ -172,15 +172,9 @@ namespace ZenmeTix.Tests
                 Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(typeof(ProgramTests).Assembly.Location), "Help", "ZenmeTix.html")));
 
                 string text = null;
-                Assert.True(Click(main, "btnUeber", Ui.Answer<About>(f => { text = Ui.Get<Label>(f, "lblText").Text; f.Close(); })));
+                Assert.True(Ui.Click(main, "btnUeber", Ui.Answer<About>(f => { text = Ui.Get<Label>(f, "lblText").Text; f.Close(); })));
                 Assert.Equal("ZenmeTix 1.0", text);
             });
-        }
-
-        private static bool Click(MainForm main, string item, Func<bool> shown)
-        {
-            Ui.Click(main, item);
-            return shown();
         }
 
         [Fact]
@@ -190,13 +184,13 @@ namespace ZenmeTix.Tests
             Ui.Run(() =>
             {
                 MainForm main = Start();
-                Assert.True(Click(main, "btnPersonen", Ui.Answer<FreePrompt>(f => f.Close())));
-                Assert.True(Click(main, "btnUpdates", Ui.Answer<FreePrompt>(f => f.Close())));
-                Assert.True(Click(main, "btnOrder", Ui.Answer<OrderMain>(f => f.Close())));
+                Assert.True(Ui.Click(main, "btnPersonen", Ui.Answer<FreePrompt>(f => f.Close())));
+                Assert.True(Ui.Click(main, "btnUpdates", Ui.Answer<FreePrompt>(f => f.Close())));
+                Assert.True(Ui.Click(main, "btnOrder", Ui.Answer<OrderMain>(f => f.Close())));
 
                 string message = null;
                 Ui.Answer<ZenmeTixMessage>(f => { message = Ui.Get<Label>(f, "lblMessage").Text; f.Close(); });
-                Assert.True(Click(main, "btnInputRegistrationKey", Ui.Answer<Register>(f => { f.txtKey.Text = "ABCDE12345XYZ789012BZ456789"; f.AcceptButton.PerformClick(); })));
+                Assert.True(Ui.Click(main, "btnInputRegistrationKey", Ui.Answer<Register>(f => { f.txtKey.Text = "ABCDE12345XYZ789012BZ456789"; f.AcceptButton.PerformClick(); })));
                 Ui.Pump();
                 Assert.Equal(JVHelper.ResourceHandler.GetMessage("msg10004"), message);
                 Assert.Equal("", Database.Scalar("SELECT LICKEY FROM SYSTEM"));

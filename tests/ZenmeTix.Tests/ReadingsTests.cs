@@ -81,24 +81,18 @@ namespace ZenmeTix.Tests
             Ui.Run(() =>
             {
                 Daten daten = Start(1).fDaten;
-                Assert.True(Click(daten, Ui.Answer<ZenmeTixMessage>(f => f.Close())));
+                Assert.True(Ui.Click(daten, "btnDelete", Ui.Answer<ZenmeTixMessage>(f => f.Close())));
                 Assert.Equal(2, Rows().Length);
-                Assert.True(Click(daten, Ui.Answer<ZenmeTixMessage>(f => f.DialogResult = DialogResult.OK)));
+                Assert.True(Ui.Click(daten, "btnDelete", Ui.Answer<ZenmeTixMessage>(f => f.DialogResult = DialogResult.OK)));
                 Assert.Single(Rows());
                 Assert.Equal(1, daten.gridView1.RowCount);
             });
             Ui.Run(() =>
             {
                 Daten daten = Start(0).fDaten;
-                Assert.False(Click(daten, Ui.Answer<ZenmeTixMessage>(f => f.Close())));
+                Assert.False(Ui.Click(daten, "btnDelete", Ui.Answer<ZenmeTixMessage>(f => f.Close())));
                 Assert.Empty(Rows());
             });
-        }
-
-        private static bool Click(Daten daten, Func<bool> question)
-        {
-            Ui.Click(daten, "btnDelete");
-            return question();
         }
 
         [Fact]

@@ -65,5 +65,12 @@ namespace ZenmeTix.Tests
         {
             Get<DevExpress.XtraBars.BarItem>(form, item).PerformClick();
         }
+
+        /// <summary>Clicks the item and tells whether the dialog that Answer waits for showed.</summary>
+        public static bool Click(object form, string item, Func<bool> shown)
+        {
+            Click(form, item);
+            return shown();
+        }
     }
 }
