@@ -333,8 +333,14 @@ namespace ZenmeTix.Presentation
         private void btnInternet_ItemClick(object sender, ItemClickEventArgs e)
         {
             // With shell execution, the address opens in the handler registered for it. The same
-            // Process object is reused on each click.
+            // Process object is reused on each click. Mono's shell execution finds xdg-open but does
+            // not start it, so there the address goes to xdg-open itself.
             p.StartInfo.FileName = ZenmeTix.Common.Globals.strInternetseite;
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                p.StartInfo.FileName = "xdg-open";
+                p.StartInfo.Arguments = ZenmeTix.Common.Globals.strInternetseite;
+            }
             p.Start();
         }
 

@@ -353,10 +353,10 @@ namespace DevExpress.XtraBars.Ribbon
         public void EndInit() { Hook(); }
     }
 
-    /// <summary>The status bar: shows the captions of its items.</summary>
+    /// <summary>The status bar: shows the captions of its items, and keeps its height when they are empty.</summary>
     public class RibbonStatusBar : StatusStrip
     {
-        public RibbonStatusBar() { ItemLinks = new OwnedCollectionLinks(Build); }
+        public RibbonStatusBar() { AutoSize = false; ItemLinks = new OwnedCollectionLinks(Build); }
         public OwnedCollectionLinks ItemLinks { get; }
         public RibbonControl Ribbon { get; set; }
 

@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress report, print preview, grid and splash screen types, which no registry
-// serves. Only the called types and members, built on Windows Forms: the report renders its bound table
-// into pages (PrintDocument) shown in a PrintPreviewControl; the grid shows a DataTable.
+// serves. Only the called types and members, built on Windows Forms: the report lays its bound table
+// out in pages, which the preview draws itself and a PrintDocument prints; the grid shows a DataTable.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -17,8 +17,8 @@ namespace DevExpress.XtraPrinting
     /// <summary>Rows of a table laid out in pages: a title, a caption line, then one line a row.</summary>
     public class PrintingSystem
     {
-        private int _row;
-        public PrintingSystem() { Document.PrintPage += PrintPage; Document.BeginPrint += (s, e) => _row = 0; }
+        private int _page;
+        public PrintingSystem() { Document.PrintPage += PrintPage; Document.BeginPrint += (s, e) => _page = 0; }
         public PrintDocument Document { get; } = new PrintDocument();
         public string Title { get; set; } = "";
         public List<string> Captions { get; } = new List<string>();
@@ -31,56 +31,99 @@ namespace DevExpress.XtraPrinting
         /// <summary>Rows on one page of the given height: what is left below the title and captions.</summary>
         public int RowsPerPage(int height) { return Math.Max(1, (height - 3 * LineHeight) / LineHeight); }
 
+        /// <summary>The page and its printable part, in hundredths of an inch: the default printer's page,
+        /// or a letter page with one-inch margins when there is no printer.</summary>
+        public void GetPage(out Rectangle page, out Rectangle margins)
+        {
+            try
+            {
+                PageSettings ps = Document.DefaultPageSettings;
+                page = new Rectangle(Point.Empty, ps.Bounds.Size);
+                margins = new Rectangle(ps.Margins.Left, ps.Margins.Top, page.Width - ps.Margins.Left - ps.Margins.Right, page.Height - ps.Margins.Top - ps.Margins.Bottom);
+            }
+            catch (InvalidPrinterException)
+            {
+                page = new Rectangle(0, 0, 850, 1100);
+                margins = new Rectangle(100, 100, 650, 900);
+            }
+        }
+
         public int PageCount
         {
             get
             {
-                int height;
-                try
-                {
-                    PageSettings ps = Document.DefaultPageSettings;
-                    height = ps.Bounds.Height - ps.Margins.Top - ps.Margins.Bottom;
-                }
-                catch (InvalidPrinterException)
-                {
-                    height = 900; // no printer: a letter page with one-inch margins
-                }
-                return Math.Max(1, (Rows.Count + RowsPerPage(height) - 1) / RowsPerPage(height));
+                GetPage(out Rectangle page, out Rectangle margins);
+                return Math.Max(1, (Rows.Count + RowsPerPage(margins.Height) - 1) / RowsPerPage(margins.Height));
             }
         }
 
-        private void PrintPage(object sender, PrintPageEventArgs e)
+        /// <summary>Draws the page with the given index (from 0) and tells whether rows follow it.</summary>
+        public bool DrawPage(Graphics g, Rectangle page, Rectangle m, int index)
         {
-            Graphics g = e.Graphics;
-            Rectangle m = e.MarginBounds;
-            using (Brush back = new SolidBrush(PageBackColor)) g.FillRectangle(back, e.PageBounds);
+            using (Brush back = new SolidBrush(PageBackColor)) g.FillRectangle(back, page);
             using (Font bold = new Font(Font.FontFamily, Font.Size * 1.5f, FontStyle.Bold)) g.DrawString(Title, bold, Brushes.Black, m.Left, m.Top);
             int width = m.Width / Math.Max(1, Captions.Count);
             int y = m.Top + 2 * LineHeight;
             using (Font bold = new Font(Font, FontStyle.Bold))
                 for (int i = 0; i < Captions.Count; i++) g.DrawString(Captions[i], bold, Brushes.Black, new RectangleF(m.Left + i * width, y, width, LineHeight));
             int count = RowsPerPage(m.Height);
-            for (int n = 0; n < count && _row < Rows.Count; n++, _row++)
+            for (int row = index * count; row < Math.Min(Rows.Count, (index + 1) * count); row++)
             {
                 y += LineHeight;
-                for (int i = 0; i < Captions.Count; i++) g.DrawString(Rows[_row][i], Font, Brushes.Black, new RectangleF(m.Left + i * width, y, width, LineHeight));
+                for (int i = 0; i < Captions.Count; i++) g.DrawString(Rows[row][i], Font, Brushes.Black, new RectangleF(m.Left + i * width, y, width, LineHeight));
             }
-            e.HasMorePages = _row < Rows.Count;
-            if (!e.HasMorePages) _row = 0;
+            return (index + 1) * count < Rows.Count;
+        }
+
+        private void PrintPage(object sender, PrintPageEventArgs e)
+        {
+            e.HasMorePages = DrawPage(e.Graphics, e.PageBounds, e.MarginBounds, _page++);
         }
     }
 
-    /// <summary>The preview: pages of a printing system, with the commands of the print ribbon.</summary>
+    /// <summary>The preview: one page of a printing system drawn at a zoom, with the commands of the print ribbon.
+    /// It draws the pages itself, so it needs no printer.</summary>
     public class PrintControl : UserControl
     {
         private PrintingSystem _printingSystem;
-        public PrintControl() { Preview.Dock = DockStyle.Fill; Controls.Add(Preview); }
-        public PrintPreviewControl Preview { get; } = new PrintPreviewControl { AutoZoom = false, Zoom = 0.75 };
+        private int _startPage;
+        private double _zoom = 0.75;
+
+        public PrintControl() { AutoScroll = true; DoubleBuffered = true; BackColor = Color.Gray; }
 
         public PrintingSystem PrintingSystem
         {
             get { return _printingSystem; }
-            set { _printingSystem = value; Preview.Document = value?.Document; Preview.StartPage = 0; Preview.InvalidatePreview(); }
+            set { _printingSystem = value; _startPage = 0; Zoom = _zoom; }
+        }
+
+        /// <summary>The index (from 0) of the page shown.</summary>
+        public int StartPage
+        {
+            get { return _startPage; }
+            set { _startPage = value; Invalidate(); }
+        }
+
+        public double Zoom
+        {
+            get { return _zoom; }
+            set
+            {
+                _zoom = value;
+                PrintingSystem.GetPage(out Rectangle page, out Rectangle margins);
+                AutoScrollMinSize = new Size((int)(page.Width * value) + 20, (int)(page.Height * value) + 20);
+                Invalidate();
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (PrintingSystem == null) return;
+            PrintingSystem.GetPage(out Rectangle page, out Rectangle margins);
+            e.Graphics.TranslateTransform(AutoScrollPosition.X + 10, AutoScrollPosition.Y + 10);
+            e.Graphics.ScaleTransform((float)Zoom, (float)Zoom);
+            PrintingSystem.DrawPage(e.Graphics, page, margins, StartPage);
         }
 
         public void ExecCommand(PrintingSystemCommand command)
@@ -94,17 +137,17 @@ namespace DevExpress.XtraPrinting
                     break;
                 case PrintingSystemCommand.PageSetup:
                     using (PageSetupDialog d = new PageSetupDialog { Document = doc })
-                        if (d.ShowDialog(this) == DialogResult.OK) Preview.InvalidatePreview();
+                        if (d.ShowDialog(this) == DialogResult.OK) Zoom = Zoom;
                     break;
-                case PrintingSystemCommand.ShowFirstPage: Preview.StartPage = 0; break;
-                case PrintingSystemCommand.ShowPrevPage: Preview.StartPage = Math.Max(0, Preview.StartPage - 1); break;
-                case PrintingSystemCommand.ShowNextPage: Preview.StartPage = Math.Min(PrintingSystem.PageCount - 1, Preview.StartPage + 1); break;
-                case PrintingSystemCommand.ShowLastPage: Preview.StartPage = PrintingSystem.PageCount - 1; break;
-                case PrintingSystemCommand.ZoomIn: Preview.Zoom = Preview.Zoom * 1.25; break;
-                case PrintingSystemCommand.ZoomOut: Preview.Zoom = Preview.Zoom / 1.25; break;
+                case PrintingSystemCommand.ShowFirstPage: StartPage = 0; break;
+                case PrintingSystemCommand.ShowPrevPage: StartPage = Math.Max(0, StartPage - 1); break;
+                case PrintingSystemCommand.ShowNextPage: StartPage = Math.Min(PrintingSystem.PageCount - 1, StartPage + 1); break;
+                case PrintingSystemCommand.ShowLastPage: StartPage = PrintingSystem.PageCount - 1; break;
+                case PrintingSystemCommand.ZoomIn: Zoom = Zoom * 1.25; break;
+                case PrintingSystemCommand.ZoomOut: Zoom = Zoom / 1.25; break;
                 case PrintingSystemCommand.FillBackground:
                     using (ColorDialog d = new ColorDialog { Color = PrintingSystem.PageBackColor })
-                        if (d.ShowDialog(this) == DialogResult.OK) { PrintingSystem.PageBackColor = d.Color; Preview.InvalidatePreview(); }
+                        if (d.ShowDialog(this) == DialogResult.OK) { PrintingSystem.PageBackColor = d.Color; Invalidate(); }
                     break;
             }
         }

@@ -24,13 +24,19 @@ namespace ZenmeTix.Tests
                 string link = Path.Combine(dir, "fbclient.dll");
                 if (!File.Exists(link)) Run("bash", "-c \"ln -sf /usr/lib/*/libfbclient.so.2 " + link + "\"");
                 _file = Path.Combine(dir, "db", Guid.NewGuid().ToString("N") + ".fdb");
-                Run("bash", Path.Combine(dir, "createdb.sh") + " " + _file);
+                Create(_file);
             }
             Globals.strDbFile = _file;
             foreach (string sql in new[] { "ALTER TRIGGER TR_DATAINSERT ACTIVE", "DELETE FROM DATA", "DELETE FROM RESSOURCES", "DELETE FROM REPORTS",
                 "DELETE FROM SELECTLISTS", "DELETE FROM USERS", "UPDATE SYSTEM SET DBVERSION = 1, DBINITIAL = 0, INFO = 0, SETTINGS = NULL, LICKEY = '', FTYPE = 0, FK = -1, INSTDATE = CURRENT_DATE" })
                 Scalar(sql);
             return _file;
+        }
+
+        /// <summary>A new database from the shipped schema, as the start command makes it.</summary>
+        public static void Create(string file)
+        {
+            Run("bash", Path.Combine(Path.GetDirectoryName(typeof(Database).Assembly.Location), "createdb.sh") + " " + file);
         }
 
         private static void Run(string cmd, string args)

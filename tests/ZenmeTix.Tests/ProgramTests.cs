@@ -72,6 +72,54 @@ namespace ZenmeTix.Tests
         }
 
         [Fact]
+        public void Start_MissingDatabaseOrCancelledRegistrationShowsMessageAndExits()
+        {
+            Assert.Equal(255, RunProgram(Path.Combine(Path.GetTempPath(), "none", "MISSING.FDB"), "MISSING.FDB", "&OK"));
+            string db = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".fdb");
+            Database.Create(db);
+            Assert.Equal(255, RunProgram(db, "Please register this free copy", "&Cancel", JVHelper.ResourceHandler.GetMessage("msg10004"), "&OK"));
+        }
+
+        /// <summary>Starts ZenmeTix.exe on the database file as a user does and, each time a window shows the
+        /// given text, clicks the given button. Returns the program's exit code.</summary>
+        private static int RunProgram(string dbFile, params string[] textThenButton)
+        {
+            string dir = Path.GetDirectoryName(typeof(ProgramTests).Assembly.Location), run = Path.Combine(dir, "run");
+            Directory.CreateDirectory(run);
+            File.Copy(Path.Combine(dir, "ZenmeTix.exe"), Path.Combine(run, "ZenmeTix.exe"), true);
+            File.WriteAllText(Path.Combine(run, "ZenmeTix.exe.config"), File.ReadAllText(Path.Combine(dir, "ZenmeTix.exe.config"))
+                .Replace("key=\"DbFile\" value=\"\"", "key=\"DbFile\" value=\"" + dbFile + "\""));
+            System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo("mono", Path.Combine(run, "ZenmeTix.exe")) { UseShellExecute = false, WorkingDirectory = dir };
+            info.EnvironmentVariables["MONO_PATH"] = dir;
+            using (System.Diagnostics.Process program = System.Diagnostics.Process.Start(info))
+            {
+                try
+                {
+                    for (int i = 0; i < textThenButton.Length; i += 2)
+                    {
+                        XDoTool("search --sync --onlyvisible --name \"" + textThenButton[i] + "\"");
+                        XDoTool("search --sync --onlyvisible --name \"^" + textThenButton[i + 1] + "$\" mousemove --window %1 5 5 click 1");
+                    }
+                    Assert.True(program.WaitForExit(30000));
+                    return program.ExitCode;
+                }
+                finally
+                {
+                    if (!program.HasExited) program.Kill();
+                }
+            }
+        }
+
+        private static void XDoTool(string args)
+        {
+            using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", args) { UseShellExecute = false }))
+            {
+                if (!p.WaitForExit(30000)) p.Kill();
+                Assert.Equal(0, p.ExitCode);
+            }
+        }
+
+        [Fact]
         public void Settings_AreStoredAndReadAtNextStart()
         {
             Store(g => { });
@@ -160,10 +208,11 @@ namespace ZenmeTix.Tests
         }
 
         [Fact]
-        public void HelpAndAbout()
+        public void HelpAboutAndInternet()
         {
             Store(g => { });
             Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", Recorder("help"));
+            Environment.SetEnvironmentVariable("BROWSER", Recorder("browser"));
             Ui.Run(() =>
             {
                 MainForm main = Start();
@@ -174,6 +223,9 @@ namespace ZenmeTix.Tests
                 string text = null;
                 Assert.True(Ui.Click(main, "btnUeber", Ui.Answer<About>(f => { text = Ui.Get<Label>(f, "lblText").Text; f.Close(); })));
                 Assert.Equal("ZenmeTix 1.0", text);
+
+                Ui.Click(main, "btnInternet");
+                Assert.Contains(Globals.strInternetseite, Recorded("browser"));
             });
         }
 

@@ -115,7 +115,8 @@ namespace ZenmeTix.Tests
                 Assert.Equal(120, ps.Rows.Count);
                 Assert.True(ps.PageCount > 1);
 
-                PrintPreviewControl preview = daten.printControl1.Preview;
+                PrintControl preview = daten.printControl1;
+                Assert.True(DarkPixels(preview) > 1000);
                 Command(daten, 4, PrintingSystemCommand.ShowNextPage);
                 Assert.Equal(1, preview.StartPage);
                 Command(daten, 4, PrintingSystemCommand.ShowLastPage);
@@ -132,6 +133,20 @@ namespace ZenmeTix.Tests
                 Assert.Equal(120 * new DataBE().CreateEmptyDataTable().Columns.Count, xml.Split(new[] { "<field>" }, StringSplitOptions.None).Length - 1);
                 Assert.Contains("<name>NOTE</name>", xml);
             });
+        }
+
+        /// <summary>Pixels of text and lines in the preview as it shows on the screen.</summary>
+        private static int DarkPixels(Control control)
+        {
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(control.Width, control.Height))
+            {
+                control.DrawToBitmap(b, new System.Drawing.Rectangle(0, 0, b.Width, b.Height));
+                int n = 0;
+                for (int x = 0; x < b.Width; x++)
+                    for (int y = 0; y < b.Height; y++)
+                        if (b.GetPixel(x, y).GetBrightness() < 0.3f) n++;
+                return n;
+            }
         }
 
         private static void Command(Daten daten, int group, PrintingSystemCommand command)
