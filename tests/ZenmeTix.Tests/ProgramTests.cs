@@ -78,6 +78,7 @@ namespace ZenmeTix.Tests
             string db = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".fdb");
             Database.Create(db);
             Assert.Equal(255, RunProgram(db, "Please register this free copy", "&Cancel", JVHelper.ResourceHandler.GetMessage("msg10004"), "&OK"));
+            File.Delete(db);
         }
 
         /// <summary>Starts ZenmeTix.exe on the database file as a user does and, each time a window shows the
