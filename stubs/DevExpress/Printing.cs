@@ -53,7 +53,8 @@ namespace DevExpress.XtraPrinting
             get
             {
                 GetPage(out Rectangle page, out Rectangle margins);
-                return Math.Max(1, (Rows.Count + RowsPerPage(margins.Height) - 1) / RowsPerPage(margins.Height));
+                int count = RowsPerPage(margins.Height);
+                return Math.Max(1, (Rows.Count + count - 1) / count);
             }
         }
 
@@ -88,6 +89,7 @@ namespace DevExpress.XtraPrinting
         private PrintingSystem _printingSystem;
         private int _startPage;
         private double _zoom = 0.75;
+        private Rectangle _page, _margins; // taken when the printing system, the zoom or the page setup changes
 
         public PrintControl() { AutoScroll = true; DoubleBuffered = true; BackColor = Color.Gray; }
 
@@ -110,8 +112,8 @@ namespace DevExpress.XtraPrinting
             set
             {
                 _zoom = value;
-                PrintingSystem.GetPage(out Rectangle page, out Rectangle margins);
-                AutoScrollMinSize = new Size((int)(page.Width * value) + 20, (int)(page.Height * value) + 20);
+                PrintingSystem.GetPage(out _page, out _margins);
+                AutoScrollMinSize = new Size((int)(_page.Width * value) + 20, (int)(_page.Height * value) + 20);
                 Invalidate();
             }
         }
@@ -120,10 +122,9 @@ namespace DevExpress.XtraPrinting
         {
             base.OnPaint(e);
             if (PrintingSystem == null) return;
-            PrintingSystem.GetPage(out Rectangle page, out Rectangle margins);
             e.Graphics.TranslateTransform(AutoScrollPosition.X + 10, AutoScrollPosition.Y + 10);
             e.Graphics.ScaleTransform((float)Zoom, (float)Zoom);
-            PrintingSystem.DrawPage(e.Graphics, page, margins, StartPage);
+            PrintingSystem.DrawPage(e.Graphics, _page, _margins, StartPage);
         }
 
         public void ExecCommand(PrintingSystemCommand command)
