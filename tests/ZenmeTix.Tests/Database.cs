@@ -39,11 +39,12 @@ namespace ZenmeTix.Tests
             Run("bash", Path.Combine(Path.GetDirectoryName(typeof(Database).Assembly.Location), "createdb.sh") + " " + file);
         }
 
-        private static void Run(string cmd, string args)
+        /// <summary>Runs a command, stopped after 30 seconds, and checks that it succeeded.</summary>
+        public static void Run(string cmd, string args)
         {
             using (Process p = Process.Start(new ProcessStartInfo(cmd, args) { UseShellExecute = false }))
             {
-                p.WaitForExit();
+                if (!p.WaitForExit(30000)) p.Kill();
                 Assert.Equal(0, p.ExitCode);
             }
         }

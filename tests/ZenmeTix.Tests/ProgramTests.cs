@@ -20,7 +20,7 @@ namespace ZenmeTix.Tests
         public ProgramTests() { Database.Fresh(); }
 
         /// <summary>Stores settings as a user left them, with the update check off unless changed.</summary>
-        private static void Store(Action<SystemSettingsBE.SettingsGenerell> change)
+        internal static void Store(Action<SystemSettingsBE.SettingsGenerell> change)
         {
             SystemSettingsBE s = new SystemDA().LoadGlobalSettings();
             s.SetGenerell.AutomaticUpdateCheck = 0;
@@ -28,7 +28,7 @@ namespace ZenmeTix.Tests
             new SystemDA().UpdateGlobalSettings(s);
         }
 
-        private static MainForm Start()
+        internal static MainForm Start()
         {
             new SystemDA().UpdateFreeReg();
             MainForm main = new MainForm();
@@ -98,8 +98,8 @@ namespace ZenmeTix.Tests
                 {
                     for (int i = 0; i < textThenButton.Length; i += 2)
                     {
-                        XDoTool("search --sync --onlyvisible --name \"" + textThenButton[i] + "\"");
-                        XDoTool("search --sync --onlyvisible --name \"^" + textThenButton[i + 1] + "$\" mousemove --window %1 5 5 click 1");
+                        Database.Run("xdotool", "search --sync --onlyvisible --name \"" + textThenButton[i] + "\"");
+                        Database.Run("xdotool", "search --sync --onlyvisible --name \"^" + textThenButton[i + 1] + "$\" mousemove --window %1 5 5 click 1");
                     }
                     Assert.True(program.WaitForExit(30000));
                     return program.ExitCode;
@@ -108,15 +108,6 @@ namespace ZenmeTix.Tests
                 {
                     if (!program.HasExited) program.Kill();
                 }
-            }
-        }
-
-        private static void XDoTool(string args)
-        {
-            using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", args) { UseShellExecute = false }))
-            {
-                if (!p.WaitForExit(30000)) p.Kill();
-                Assert.Equal(0, p.ExitCode);
             }
         }
 
@@ -196,7 +187,7 @@ namespace ZenmeTix.Tests
             string dir = Path.GetDirectoryName(typeof(ProgramTests).Assembly.Location);
             string script = Path.Combine(dir, name + ".sh"), log = Path.Combine(dir, name + ".log");
             File.WriteAllText(script, "#!/bin/sh\necho \"$@\" > " + log + "\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+            Database.Run("chmod", "+x " + script);
             File.Delete(log);
             return script;
         }

@@ -20,15 +20,8 @@ namespace ZenmeTix.Tests
 
         private static MainForm Start(int warnOnDelete)
         {
-            SystemSettingsBE s = new SystemDA().LoadGlobalSettings();
-            s.SetGenerell.AutomaticUpdateCheck = 0;
-            s.SetGenerell.WarnOnDelete = warnOnDelete;
-            new SystemDA().UpdateGlobalSettings(s);
-            new SystemDA().UpdateFreeReg();
-            MainForm main = new MainForm();
-            main.Show();
-            Ui.Pump();
-            return main;
+            ProgramTests.Store(g => g.WarnOnDelete = warnOnDelete);
+            return ProgramTests.Start();
         }
 
         private static void Enter(DatenEdit f, string person, string systolic)
