@@ -79,7 +79,7 @@ namespace ZenmeTix.Presentation
         {
             DataRow row = gridView1.GetFocusedDataRow();
             if (row != null)
-                EditData(m_DataDA.LoadDataByID(row["DATAID"].ToString()), false);
+                EditData(new DataDA().LoadDataByID(row["DATAID"].ToString()), false);
         }
 
         private void EditData(DataBE dataBE, bool blnNew)
