@@ -64,6 +64,13 @@ namespace ZenmeTix.Tests
                 Ui.Click(daten, "btnEdit");
                 Assert.Equal(70, Convert.ToInt32(Rows().Single()["INT4"]));
                 Assert.Equal("150", daten.gridControl1.Rows[0].Cells["INT1"].FormattedValue);
+
+                // A reading with no pulse, written outside the program, does not show the last edited pulse (62)
+                Database.Scalar("INSERT INTO DATA (DATAID, RESNAME, DATE1, INT1, INT2) VALUES ('nora', 'Nora', '2026-12-01', 110, 70)");
+                daten.OpenDatasets();
+                daten.gridControl1.CurrentCell = daten.gridControl1.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RESNAME"].Value.Equals("Nora")).Cells[0];
+                Ui.Answer<DatenEdit>(f => { Assert.Equal("Nora", f.txtPerson.Text); Assert.Equal("0", f.txtPulse.Text); f.Close(); });
+                Ui.Click(daten, "btnEdit");
             });
         }
 
