@@ -81,8 +81,26 @@ namespace ZenmeTix.Tests
             File.Delete(db);
         }
 
+        [Fact]
+        public void Start_UpdateNowStartsTheInstallAndExits_QuitEndsTheProcess()
+        {
+            string dir = Path.GetDirectoryName(typeof(ProgramTests).Assembly.Location), log = Path.Combine(dir, "jvupdate.log");
+            string db = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".fdb");
+            Database.Create(db);
+            File.WriteAllText(Path.Combine(dir, "jvupdate.txt"), "9.0");
+            File.Delete(log);
+            Assert.Equal(255, RunProgram(db, "Please register this free copy", "&Register", "Check for new updates", "&Update Later", "Check for new updates", "&Update Now"));
+            for (int i = 0; i < 50 && !File.Exists(log); i++) System.Threading.Thread.Sleep(100);
+            Assert.Contains("installed 9.0", File.ReadAllText(log));
+            File.Delete(Path.Combine(dir, "jvupdate.txt"));
+            // The process used to hang at exit in about half of the runs
+            for (int i = 0; i < 3; i++)
+                Assert.Equal(0, RunProgram(db, "ZenmeTix 1.0", "Quit", "Thank you", "&OK"));
+            File.Delete(db);
+        }
+
         /// <summary>Starts ZenmeTix.exe on the database file as a user does and, each time a window shows the
-        /// given text, clicks the given button. Returns the program's exit code.</summary>
+        /// given text, clicks the given button, as a user does, after a moment. Returns the program's exit code.</summary>
         private static int RunProgram(string dbFile, params string[] textThenButton)
         {
             string dir = Path.GetDirectoryName(typeof(ProgramTests).Assembly.Location), run = Path.Combine(dir, "run");
@@ -99,9 +117,10 @@ namespace ZenmeTix.Tests
                     for (int i = 0; i < textThenButton.Length; i += 2)
                     {
                         Database.Run("xdotool", "search --sync --onlyvisible --name \"" + textThenButton[i] + "\"");
+                        System.Threading.Thread.Sleep(2000);
                         Database.Run("xdotool", "search --sync --onlyvisible --name \"^" + textThenButton[i + 1] + "$\" mousemove --window %1 5 5 click 1");
                     }
-                    Assert.True(program.WaitForExit(30000));
+                    Assert.True(program.WaitForExit(15000));
                     return program.ExitCode;
                 }
                 finally
@@ -162,6 +181,7 @@ namespace ZenmeTix.Tests
                 Assert.Equal(40, Stored().LocationX);
                 MainForm again = Start();
                 Assert.Equal(new System.Drawing.Size(900, 650), again.Size);
+                Assert.Equal(new System.Drawing.Point(40, 30), again.Location);
                 Assert.Equal(0, Stored().WindowState);
             });
         }

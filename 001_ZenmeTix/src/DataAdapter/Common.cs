@@ -38,6 +38,8 @@ namespace ZenmeTix.DataAdapter
 				// the library file has to sit there at runtime, not merely beside the executable.
 				fbConnectionString.ServerType = FbServerType.Embedded;
 				fbConnectionString.ClientLibrary = System.IO.Path.Combine(Environment.CurrentDirectory, "fbclient.dll");
+				// Pooled embedded connections are detached at process exit, where the engine can hang
+				fbConnectionString.Pooling = false;
 
 				return fbConnectionString.ToString();
 			}
