@@ -31,14 +31,15 @@ namespace DevExpress.XtraPrinting
         /// <summary>Rows on one page of the given height: what is left below the title and captions.</summary>
         public int RowsPerPage(int height) { return Math.Max(1, (height - 3 * LineHeight) / LineHeight); }
 
-        /// <summary>The page and its printable part, in hundredths of an inch: the default printer's page,
-        /// or a letter page with one-inch margins when there is no printer.</summary>
+        /// <summary>The page and its printable part, in hundredths of an inch: the paper of the document's
+        /// page settings, or a letter page with one-inch margins when there is no printer.</summary>
         public void GetPage(out Rectangle page, out Rectangle margins)
         {
             try
             {
+                // From the paper, as the printed page has it: Mono's PageSettings.Bounds leaves the margins out
                 PageSettings ps = Document.DefaultPageSettings;
-                page = new Rectangle(Point.Empty, ps.Bounds.Size);
+                page = ps.Landscape ? new Rectangle(0, 0, ps.PaperSize.Height, ps.PaperSize.Width) : new Rectangle(0, 0, ps.PaperSize.Width, ps.PaperSize.Height);
                 margins = new Rectangle(ps.Margins.Left, ps.Margins.Top, page.Width - ps.Margins.Left - ps.Margins.Right, page.Height - ps.Margins.Top - ps.Margins.Bottom);
             }
             catch (InvalidPrinterException)
@@ -58,27 +59,36 @@ namespace DevExpress.XtraPrinting
             }
         }
 
-        /// <summary>Draws the page with the given index (from 0) and tells whether rows follow it.</summary>
-        public bool DrawPage(Graphics g, Rectangle page, Rectangle m, int index)
+        /// <summary>Draws the page with the given index (from 0) and tells whether rows follow it. Each column is
+        /// as wide as its widest caption or value, and a gap. The texts are drawn at a point, not into a rectangle,
+        /// which Mono's printer graphics clip away, and at the scale textScale.</summary>
+        public bool DrawPage(Graphics g, Rectangle page, Rectangle m, int index, float textScale = 1)
         {
             using (Brush back = new SolidBrush(PageBackColor)) g.FillRectangle(back, page);
+            g.ScaleTransform(textScale, textScale);
             using (Font bold = new Font(Font.FontFamily, Font.Size * 1.5f, FontStyle.Bold)) g.DrawString(Title, bold, Brushes.Black, m.Left, m.Top);
-            int width = m.Width / Math.Max(1, Captions.Count);
             int y = m.Top + 2 * LineHeight;
+            float[] left = new float[Captions.Count];
             using (Font bold = new Font(Font, FontStyle.Bold))
-                for (int i = 0; i < Captions.Count; i++) g.DrawString(Captions[i], bold, Brushes.Black, new RectangleF(m.Left + i * width, y, width, LineHeight));
+                for (int i = 0; i < Captions.Count; i++)
+                {
+                    if (i > 0) left[i] = left[i - 1] + LineHeight + Rows.Select(r => g.MeasureString(r[i - 1], Font).Width).Concat(new[] { g.MeasureString(Captions[i - 1], bold).Width }).Max();
+                    g.DrawString(Captions[i], bold, Brushes.Black, m.Left + left[i], y);
+                }
             int count = RowsPerPage(m.Height);
             for (int row = index * count; row < Math.Min(Rows.Count, (index + 1) * count); row++)
             {
                 y += LineHeight;
-                for (int i = 0; i < Captions.Count; i++) g.DrawString(Rows[row][i], Font, Brushes.Black, new RectangleF(m.Left + i * width, y, width, LineHeight));
+                for (int i = 0; i < Captions.Count; i++) g.DrawString(Rows[row][i], Font, Brushes.Black, m.Left + left[i], y);
             }
+            g.ScaleTransform(1 / textScale, 1 / textScale);
             return (index + 1) * count < Rows.Count;
         }
 
         private void PrintPage(object sender, PrintPageEventArgs e)
         {
-            e.HasMorePages = DrawPage(e.Graphics, e.PageBounds, e.MarginBounds, _page++);
+            // Mono's printer graphics draw text in points, but fills and measures in hundredths of an inch
+            e.HasMorePages = DrawPage(e.Graphics, e.PageBounds, e.MarginBounds, _page++, Type.GetType("Mono.Runtime") != null ? 0.72f : 1f);
         }
     }
 

@@ -123,6 +123,22 @@ namespace ZenmeTix.Tests
                 Assert.Equal(ps.PageCount - 1, preview.StartPage);
                 Command(daten, 4, PrintingSystemCommand.ShowFirstPage);
                 Assert.Equal(0, preview.StartPage);
+                // Page setup's paper changes the preview's pages; Print writes them through the printer (README's PDF printer)
+                int pages = ps.PageCount;
+                Func<bool> setup = Ui.Answer<Form>(f => { ((ComboBox)f.Controls.Find("combobox_size", true)[0]).SelectedItem = "US Legal"; f.AcceptButton.PerformClick(); }, "Page Setup");
+                Command(daten, 3, PrintingSystemCommand.PageSetup);
+                Assert.True(setup());
+                Assert.NotEqual(pages, ps.PageCount);
+                DateTime printed = DateTime.Now;
+                Func<bool> print = Ui.Answer<Form>(f => f.AcceptButton.PerformClick(), "Print");
+                Command(daten, 2, PrintingSystemCommand.Print);
+                Assert.True(print());
+                string text = Printed(printed);
+                Assert.Equal(ps.PageCount, text.Count(c => c == '\f'));
+                // Every caption and value whole, in its own column
+                string[] lines = text.Split('\n', '\f').Select(l => string.Join(" ", l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))).ToArray();
+                Assert.All(ps.Rows.Prepend(ps.Captions.ToArray()).Select(r => string.Join(" ", r.Where(v => v != ""))).Prepend(ps.Title), l => Assert.Contains(l, lines));
+
                 double zoom = preview.Zoom;
                 Command(daten, 5, PrintingSystemCommand.ZoomIn);
                 Assert.True(preview.Zoom > zoom);
@@ -133,6 +149,17 @@ namespace ZenmeTix.Tests
                 Assert.Equal(120 * new DataBE().CreateEmptyDataTable().Columns.Count, xml.Split(new[] { "<field>" }, StringSplitOptions.None).Length - 1);
                 Assert.Contains("<name>NOTE</name>", xml);
             });
+        }
+
+        /// <summary>The text of the PDF that the printer wrote to ~/PDF since the given time, a form feed after each page.</summary>
+        private static string Printed(DateTime since)
+        {
+            DirectoryInfo dir = new DirectoryInfo(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"));
+            for (int i = 0; i < 300 && !(dir.Exists && dir.GetFiles("*.pdf").Any(f => f.LastWriteTime >= since.AddSeconds(-1))); i++) System.Threading.Thread.Sleep(100);
+            System.Threading.Thread.Sleep(1000);
+            string pdf = dir.GetFiles("*.pdf").OrderBy(f => f.LastWriteTime).Last().FullName;
+            using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }))
+                return p.StandardOutput.ReadToEnd();
         }
 
         /// <summary>Pixels of text and lines in the preview as it shows on the screen.</summary>

@@ -26,14 +26,14 @@ namespace ZenmeTix.Tests
             if (error != null) throw new Exception(error.Message, error);
         }
 
-        /// <summary>When a visible form of type T shows, act on it once; returns a check that it showed.</summary>
-        public static Func<bool> Answer<T>(Action<T> act) where T : Form
+        /// <summary>When a visible form of type T (with the given title) shows, act on it once; returns a check that it showed.</summary>
+        public static Func<bool> Answer<T>(Action<T> act, string title = null) where T : Form
         {
             bool shown = false;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (title == null || f.Text == title));
                 if (form == null) return;
                 timer.Dispose();
                 shown = true;
