@@ -146,7 +146,7 @@ namespace ZenmeTix.Presentation
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(384, 269);
+            this.ClientSize = new System.Drawing.Size(404, 269);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -119,7 +119,7 @@ namespace DevExpress.XtraBars
         internal Control CreateGalleryControl()
         {
             ListView list = new ListView { View = View.SmallIcon, Width = 420, Height = 70, MultiSelect = false,
-                SmallImageList = new ImageList() };
+                SmallImageList = new ImageList(), Activation = ItemActivation.OneClick };
             foreach (GalleryItem item in Gallery.Groups.SelectMany(g => g.Items))
             {
                 if (item.Image != null) list.SmallImageList.Images.Add(item.Image);
@@ -338,10 +338,12 @@ namespace DevExpress.XtraBars.Ribbon
             {
                 foreach (RibbonPageGroup group in _selectedPage.Groups.Where(g => g.Visible))
                 {
-                    GroupBox box = new GroupBox { Text = group.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
                     FlowLayoutPanel flow = new FlowLayoutPanel { Location = new Point(3, 16), AutoSize = true, WrapContents = false };
                     foreach (BarItem item in group.ItemLinks)
                         flow.Controls.Add(item is RibbonGalleryBarItem gallery ? gallery.CreateGalleryControl() : item.CreateControl());
+                    // Sized to its buttons and caption: Mono's auto-sized group box grows past them
+                    Size inner = flow.GetPreferredSize(Size.Empty);
+                    GroupBox box = new GroupBox { Text = group.Text, Size = new Size(Math.Max(inner.Width + 6, TextRenderer.MeasureText(group.Text, Font).Width + 16), inner.Height + 24) };
                     box.Controls.Add(flow);
                     _groups.Controls.Add(box);
                 }
