@@ -123,8 +123,7 @@ namespace ZenmeTix.DataAdapter
 						ZenmeTix.Common.Common.Crypt(Globals.strPE, "<CRYPT_KEY>", false));
 
 					// The sender address comes from what the user typed; if it cannot be parsed, a
-					// message is shown and the method returns without sending and without ending
-					// the process.
+					// message is shown and the process ends without sending.
 					try
 					{
 						MailAddress from = new MailAddress(_errorMail.txtMail.Text);
@@ -134,6 +133,7 @@ namespace ZenmeTix.DataAdapter
 					catch
 					{
 						JVHelper.ShowMessageDialog(JVHelper.ResourceHandler.GetMessage("msg1035"), MessageDialogType.Error, MessageDialogButtons.OK);
+						Environment.Exit(-1);
 						return;
 					}					
 					message.Subject = "!! Error !!";

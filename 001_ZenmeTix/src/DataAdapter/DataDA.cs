@@ -50,6 +50,7 @@ namespace ZenmeTix.DataAdapter
             catch (FbException ex)
             {
                 Common.HandleDatabaseError(ex, ex.Message, ex.StackTrace);
+                return new DataTable();
 
             }
             finally
@@ -63,6 +64,7 @@ namespace ZenmeTix.DataAdapter
         public DataBE LoadDataByID(string strDataID)
         {
 
+            _dataBE = new DataBE();
             FbConnection conn = new FbConnection(Common.ConnectionString);
             string strSQL;
             DataSet ds = new DataSet();
@@ -125,6 +127,7 @@ namespace ZenmeTix.DataAdapter
             catch (FbException ex)
             {
                 Common.HandleDatabaseError(ex, ex.Message, ex.StackTrace);
+                return new DataTable();
 
             }
             finally
@@ -215,6 +218,7 @@ namespace ZenmeTix.DataAdapter
             catch (FbException ex)
             {
                 Common.HandleDatabaseError(ex, ex.Message, ex.StackTrace);
+                return false;
             }
             finally
             {
@@ -255,6 +259,7 @@ namespace ZenmeTix.DataAdapter
             catch (FbException ex)
             {
                 Common.HandleDatabaseError(ex, ex.Message, ex.StackTrace);
+                return false;
             }
             finally
             {
@@ -344,6 +349,7 @@ namespace ZenmeTix.DataAdapter
             catch (FbException ex)
             {
                 Common.HandleDatabaseError(ex, ex.Message, ex.StackTrace);
+                return false;
             }
             finally
             {
@@ -381,6 +387,7 @@ namespace ZenmeTix.DataAdapter
             catch (FbException ex)
             {
                 Common.HandleDatabaseError(ex, ex.Message, ex.StackTrace);
+                return false;
             }
             finally
             {

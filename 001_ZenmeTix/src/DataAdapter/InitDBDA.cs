@@ -7,8 +7,7 @@ namespace ZenmeTix.DataAdapter
     {
         /// <summary>
         /// Returns true only on the first start, after creating the default user and setting the
-        /// flag. A failed read leaves num at 0 and is treated as a first start too, which inserts
-        /// another default user.
+        /// flag. A failed read is not treated as a first start.
         /// </summary>
         public bool CheckIsFirstStartDB()
         {
@@ -25,6 +24,7 @@ namespace ZenmeTix.DataAdapter
             catch (FbException exception)
             {
                 Common.HandleDatabaseError(exception, exception.Message, exception.StackTrace);
+                return false;
             }
             finally
             {
@@ -68,6 +68,7 @@ namespace ZenmeTix.DataAdapter
                 command.Transaction = transaction;
                 command.ExecuteNonQuery();
                 command.Parameters.Clear();
+                transaction.Commit();
             }
             catch (FbException exception)
             {
@@ -75,9 +76,7 @@ namespace ZenmeTix.DataAdapter
             }
             finally
             {
-                // Commits inside finally, so the transaction is committed even after a failed
-                // insert was handled.
-                transaction.Commit();
+                // Only a successful insert is committed; closing the connection rolls back a failed one.
                 command.Dispose();
                 connection.Close();
             }

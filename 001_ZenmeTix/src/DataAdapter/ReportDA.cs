@@ -43,10 +43,10 @@ namespace ZenmeTix.DataAdapter
             }
             catch (FbException p)
             {
-                // After a database error Fill has not run, the DataSet has no tables, and
-                // Tables[0] below throws IndexOutOfRangeException unless HandleDatabaseError
-                // itself throws.
+                // After a database error Fill has not run and the DataSet has no tables, so an
+                // empty table is returned.
                 Common.HandleDatabaseError(p, p.Message, p.StackTrace);
+                return new DataTable();
             }
             finally
             {
@@ -99,6 +99,7 @@ namespace ZenmeTix.DataAdapter
             catch (FbException p)
             {
                 Common.HandleDatabaseError(p, p.Message, p.StackTrace);
+                return new DataTable();
             }
             finally
             {
@@ -147,6 +148,7 @@ namespace ZenmeTix.DataAdapter
             catch (FbException p)
             {
                 Common.HandleDatabaseError(p, p.Message, p.StackTrace);
+                return new DataTable();
             }
             finally
             {
@@ -285,6 +287,7 @@ namespace ZenmeTix.DataAdapter
             catch (FbException p)
             {
                 Common.HandleDatabaseError(p, p.Message, p.StackTrace);
+                return false;
             }
             finally
             {
@@ -292,8 +295,7 @@ namespace ZenmeTix.DataAdapter
                 insertCommand.Dispose();
                 myFbConnection.Close();
             }
-            // Returns true even after a database error or when no row matched, so the result does
-            // not report success.
+            // Reached on success, also when no row matched; a database error returns false above.
             return true;
         }
 
@@ -348,6 +350,7 @@ namespace ZenmeTix.DataAdapter
             catch (FbException p)
             {
                 Common.HandleDatabaseError(p, p.Message, p.StackTrace);
+                return false;
             }
             finally
             {
@@ -355,7 +358,7 @@ namespace ZenmeTix.DataAdapter
                 insertCommand.Dispose();
                 myFbConnection.Close();
             }
-            // Returns true even when the insert failed, and the caller does not learn the new ID.
+            // Reached on success; the caller does not learn the new ID.
             return true;
         }
 
@@ -391,6 +394,7 @@ namespace ZenmeTix.DataAdapter
             catch (FbException p)
             {
                 Common.HandleDatabaseError(p, p.Message, p.StackTrace);
+                return false;
             }
             finally
             {

@@ -14,8 +14,8 @@ namespace ZenmeTix.DataAdapter
 	public class RessourceDA
 	{
 		/// <summary>
-		/// One instance per adapter, reused by every load, so successive loads return the same
-		/// object and values from an earlier load remain when a later lookup finds no single match.
+		/// The entity of the last load. Each load starts with a new object, so a lookup that finds
+		/// no single match returns an empty one, and earlier results do not change.
 		/// </summary>
 		private RessourceBE _ressourceBE;
 
@@ -57,6 +57,7 @@ namespace ZenmeTix.DataAdapter
 			catch(FbException e)
 			{
 				Common.HandleDatabaseError(e, e.Message, e.StackTrace);
+				return new DataTable();
 			}
 			finally
 			{
@@ -143,6 +144,7 @@ namespace ZenmeTix.DataAdapter
 			catch(FbException e)
 			{
 				Common.HandleDatabaseError(e, e.Message, e.StackTrace);
+				return new DataTable();
 			}
 			finally
 			{
@@ -159,6 +161,7 @@ namespace ZenmeTix.DataAdapter
 		/// <returns>Ressource</returns>
 		public RessourceBE LoadRessourceByID(string strRessourceID)
 		{
+			_ressourceBE = new RessourceBE();
 			FbConnection connection = new FbConnection(Common.ConnectionString);
 
 			string strSQLString;
@@ -183,7 +186,7 @@ namespace ZenmeTix.DataAdapter
 				da.Fill(ds, "Ressource");
 
 				// The object is filled only on exactly one match; zero or several rows leave it
-				// unchanged.
+				// empty.
 				if(ds.Tables[0].Rows.Count == 1)
 				{
 					FillRessourceObject(ds);
@@ -208,6 +211,7 @@ namespace ZenmeTix.DataAdapter
 		/// <returns>Ressource</returns>
 		public RessourceBE LoadRessourceBySchedID(string strRessourceID)
 		{
+			_ressourceBE = new RessourceBE();
 			FbConnection connection = new FbConnection(Common.ConnectionString);
 
 			string strSQLString;
@@ -301,6 +305,7 @@ namespace ZenmeTix.DataAdapter
 			catch(FbException e)
 			{
 				Common.HandleDatabaseError(e, e.Message, e.StackTrace);
+				return false;
 			}
 			finally
 			{
@@ -364,6 +369,7 @@ namespace ZenmeTix.DataAdapter
 			catch(FbException e)
 			{
 				Common.HandleDatabaseError(e, e.Message, e.StackTrace);
+				return false;
 			}
 			finally
 			{
@@ -409,6 +415,7 @@ namespace ZenmeTix.DataAdapter
 			catch(FbException e)
 			{
 				Common.HandleDatabaseError(e, e.Message, e.StackTrace);
+				return false;
 			}
 			finally
 			{

@@ -12,8 +12,8 @@ namespace ZenmeTix.DataAdapter
     public class SelectListDA
     {
         /// <summary>
-        /// One shared entity per instance: LoadSingleSelectListByID overwrites and returns this
-        /// same object, so a caller keeping an earlier result sees it change on the next load.
+        /// The entity of the last load: LoadSingleSelectListByID starts each load with a new
+        /// object, so an earlier result does not change on the next load.
         /// </summary>
         private SelectListBE _selectListBE;
 
@@ -26,8 +26,8 @@ namespace ZenmeTix.DataAdapter
         }
 
         /// <summary>
-        /// Always returns true, even when the delete failed and the error went to
-        /// Common.HandleDatabaseError, so callers cannot use the result to detect failure.
+        /// Returns false when the delete failed and the error went to
+        /// Common.HandleDatabaseError.
         /// </summary>
         public bool DeleteSelectList(int intID)
         {
@@ -50,6 +50,7 @@ namespace ZenmeTix.DataAdapter
             catch (FbException exception)
             {
                 Common.HandleDatabaseError(exception, exception.Message, exception.StackTrace);
+                return false;
             }
             finally
             {
@@ -159,8 +160,8 @@ namespace ZenmeTix.DataAdapter
         }
 
         /// <summary>
-        /// Returns every entry of all areas. If the fill fails and the error is handled, the
-        /// DataSet has no table and Tables[0] throws.
+        /// Returns every entry of all areas. If the fill fails and the error is handled, an
+        /// empty table is returned.
         /// </summary>
         public DataTable LoadAll()
         {
@@ -180,6 +181,7 @@ namespace ZenmeTix.DataAdapter
             catch (FbException exception)
             {
                 Common.HandleDatabaseError(exception, exception.Message, exception.StackTrace);
+                return new DataTable();
             }
             finally
             {
@@ -190,7 +192,7 @@ namespace ZenmeTix.DataAdapter
 
         /// <summary>
         /// Despite the parameter name, filters by AREAID and returns all entries of that area,
-        /// possibly none. A failed fill leaves no table, and Tables[0] then throws.
+        /// possibly none. A failed fill returns an empty table.
         /// </summary>
         public DataTable LoadSelectListByID(string strSelectListID)
         {
@@ -211,6 +213,7 @@ namespace ZenmeTix.DataAdapter
             catch (FbException exception)
             {
                 Common.HandleDatabaseError(exception, exception.Message, exception.StackTrace);
+                return new DataTable();
             }
             finally
             {
@@ -220,12 +223,12 @@ namespace ZenmeTix.DataAdapter
         }
 
         /// <summary>
-        /// Fills the shared entity only when a row was found; otherwise the same object comes back
-        /// unchanged, still holding the last loaded entry or default values, so a missing SELID is
-        /// not signalled.
+        /// Fills a new entity only when a row was found; otherwise it comes back with default
+        /// values, so a missing SELID is not signalled.
         /// </summary>
         public SelectListBE LoadSingleSelectListByID(int intSelectListID)
         {
+            this._selectListBE = new SelectListBE();
             FbConnection connection = new FbConnection(Common.ConnectionString);
             string commandText;
             DataSet dataSet = new DataSet();
@@ -288,7 +291,7 @@ namespace ZenmeTix.DataAdapter
 
         /// <summary>
         /// SELID is not in the column list, so the database must supply it. Like the other write
-        /// methods this always returns true.
+        /// methods this returns false after a handled database error.
         /// </summary>
         public bool InsertSelectList(SelectListBE selectListBE)
         {
@@ -320,6 +323,7 @@ namespace ZenmeTix.DataAdapter
             catch (FbException exception)
             {
                 Common.HandleDatabaseError(exception, exception.Message, exception.StackTrace);
+                return false;
             }
             finally
             {
@@ -336,7 +340,7 @@ namespace ZenmeTix.DataAdapter
             string str = "UPDATE SelectLists SET ";
             // SELID is both set and used in the WHERE clause with the same value, so the key never
             // changes; the row to change is the one named by selectListBE.SELID. If no row
-            // matches, nothing is updated and true is still returned.
+            // matches, nothing is updated and true is still returned; a database error returns false.
             str = (str + "SELID = @SELID," + "AREAID = @AREAID," + "TEXT = @TEXT," + "TEXT2 = @TEXT2," + "TEXT3 = @TEXT3," + "TEXT4 = @TEXT4," + "TEXT5 = @TEXT5," + "VALUE1 = @VALUE1," + "VALUE2 = @VALUE2," + "NOTE = @NOTE") + " WHERE SELID = @SELID";
             FbCommand command = new FbCommand();
             FbTransaction transaction = connection.BeginTransaction();
@@ -361,6 +365,7 @@ namespace ZenmeTix.DataAdapter
             catch (FbException exception)
             {
                 Common.HandleDatabaseError(exception, exception.Message, exception.StackTrace);
+                return false;
             }
             finally
             {

@@ -65,7 +65,7 @@ namespace ZenmeTix.DataAdapter
         /// <summary>
         /// Stores the database version in the table SYSTEM.
         /// </summary>
-        /// <returns>Always returns true.</returns>
+        /// <returns>Returns false after a database error, else true.</returns>
         public bool UpdateDBVersion(int version)
         {
             FbConnection conn = new FbConnection(Common.ConnectionString);
@@ -96,6 +96,7 @@ namespace ZenmeTix.DataAdapter
                 catch (FbException error)
                 {
                     Common.HandleDatabaseError(error, error.Message, error.StackTrace);
+                    return (false);
                 }
                 finally
                 {
@@ -288,6 +289,7 @@ namespace ZenmeTix.DataAdapter
                 catch (FbException error)
                 {
                     Common.HandleDatabaseError(error, error.Message, error.StackTrace);
+                    return (false);
                 }
                 finally
                 {

@@ -66,7 +66,7 @@ namespace ZenmeTix.Common
                     lblMessageType.Text = JVHelper.ResourceHandler.GetString("Question");
                     break;
                 case 4:
-                    this.picMessage.Image = imageCollection1.Images[2];        // Set Image Information
+                    this.picMessage.Image = imageCollection1.Images[3];        // Set Image Information
                     lblMessageType.Text = "Information";
                     break;
             }
