@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds ZenmeTix into out/, creates its database from the schema when it is missing, puts the
-# Firebird client link (fbclient.dll) and the updater stand-in in the working directory, and starts it under Mono.
+# Firebird client link (fbclient.dll) in the working directory and the updater stand-in beside the program, and starts it under Mono.
 set -e
 cd "$(dirname "$0")"
 dotnet build 003_ZenmeTixPresentation -o out -v q -nologo

@@ -219,10 +219,12 @@ namespace ZenmeTix.Presentation
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            m_SystemSettingsBE.SetGenerell.LocationX = Location.X;
-            m_SystemSettingsBE.SetGenerell.LocationY = Location.Y;
-            m_SystemSettingsBE.SetGenerell.SizeHeight = Size.Height;
-            m_SystemSettingsBE.SetGenerell.SizeWidth = Size.Width;
+            // A minimized or maximized window stores its normal bounds
+            Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+            m_SystemSettingsBE.SetGenerell.LocationX = bounds.X;
+            m_SystemSettingsBE.SetGenerell.LocationY = bounds.Y;
+            m_SystemSettingsBE.SetGenerell.SizeHeight = bounds.Height;
+            m_SystemSettingsBE.SetGenerell.SizeWidth = bounds.Width;
             if (WindowState == FormWindowState.Normal)
             {
                 m_SystemSettingsBE.SetGenerell.WindowState = 0;
@@ -254,7 +256,7 @@ namespace ZenmeTix.Presentation
                 barLabelView.Caption = "";
 
                 // The settings and help pages are hidden while the view switches and shown again
-                // below.
+                // below, also after an error.
                 rpMainEinstellungen.Visible = false;
                 rpMainHilfe.Visible = false;
 
@@ -291,14 +293,17 @@ namespace ZenmeTix.Presentation
 
                 // This is recorded even for a name that matched no view.
                 ZenmeTix.Common.Globals.LastForm = fensterName;
-
+            }
+            catch (Exception ex)
+            {
+                JVHelper.ShowMessageDialog(ex.Message, MessageDialogType.Error, MessageDialogButtons.OK);
+            }
+            finally
+            {
                 rpMainEinstellungen.Visible = true;
                 rpMainHilfe.Visible = true;
 
                 splashScreenManagerWait.CloseWaitForm();
-            }
-            catch
-            {
             }
         }
 

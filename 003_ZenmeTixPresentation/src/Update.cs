@@ -36,16 +36,16 @@ namespace ZenmeTix.Presentation
                     SetUpdateCheckStartState();
                     using (Process p = new Process())
                     {
-                        // The path is taken from the current working directory at click time, not
-                        // from where the executable lives.
-                        p.StartInfo.FileName = System.Environment.CurrentDirectory + "\\jvupdate.exe";
+                        // The updater is taken from the program's own folder, not from the current
+                        // working directory.
+                        p.StartInfo.FileName = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(Update).Assembly.Location), "jvupdate.exe");
                         p.StartInfo.Arguments = "-quickcheck -justcheck -noerr";
                         p.StartInfo.UseShellExecute = false;
                         p.StartInfo.RedirectStandardOutput = true;
                         p.Start();
-                        // This blocks the UI thread until the updater exits, so the dialog does
-                        // not respond while the check runs.
-                        p.WaitForExit();
+                        // The dialog keeps painting and responding while the check runs.
+                        while (!p.WaitForExit(10))
+                            System.Windows.Forms.Application.DoEvents();
                         // Exit codes: 0 means no update, 1 means error, 2 means update available.
                         // Any other code is treated as up to date.
                         switch (p.ExitCode)
@@ -73,7 +73,7 @@ namespace ZenmeTix.Presentation
                 {
                     using (Process p = new Process())
                     {
-                        p.StartInfo.FileName = System.Environment.CurrentDirectory + "\\jvupdate.exe";
+                        p.StartInfo.FileName = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(Update).Assembly.Location), "jvupdate.exe");
                         p.StartInfo.Arguments = "-skipinfo";
                         p.StartInfo.UseShellExecute = false;
                         p.StartInfo.RedirectStandardOutput = true;
@@ -145,7 +145,8 @@ namespace ZenmeTix.Presentation
             imgStatus.Visible = true;
             lblMessage.Text = ZenmeTix.Common.JVHelper.ResourceHandler.GetString("UpdateError");
             memInfos.Lines = new String[] { ZenmeTix.Common.JVHelper.ResourceHandler.GetString("UpdateErrorLongText") };
-            btnStatus.Text = ZenmeTix.Common.JVHelper.ResourceHandler.GetString("UpdateNowButton");
+            // The next click runs the check again
+            btnStatus.Text = ZenmeTix.Common.JVHelper.ResourceHandler.GetString("UpdatePrepareButton");
         }
 
         #endregion

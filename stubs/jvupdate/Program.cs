@@ -1,5 +1,5 @@
 // Stand-in for the updater jvupdate.exe. It has no update server: the newest version is the first line
-// of jvupdate.txt in the working directory, and the installed one is Globals.strVersion of the
+// of jvupdate.txt in its own folder, and the installed one is Globals.strVersion of the
 // ZenmeTix.Common.dll there.
 //   -quickcheck -justcheck -noerr   exit code 0: up to date, 1: error (no or bad input), 2: update available
 //   -skipinfo                       the stand-in install: writes the newest version to jvupdate.log
@@ -11,15 +11,16 @@ static class Program
 {
     static int Main(string[] args)
     {
+        string dir = AppDomain.CurrentDomain.BaseDirectory;
         try
         {
-            Version newest = Version.Parse(File.ReadAllLines("jvupdate.txt")[0].Trim());
+            Version newest = Version.Parse(File.ReadAllLines(Path.Combine(dir, "jvupdate.txt"))[0].Trim());
             if (Array.IndexOf(args, "-skipinfo") >= 0)
             {
-                File.AppendAllText("jvupdate.log", "installed " + newest + Environment.NewLine);
+                File.AppendAllText(Path.Combine(dir, "jvupdate.log"), "installed " + newest + Environment.NewLine);
                 return 0;
             }
-            Type globals = Assembly.LoadFrom(Path.GetFullPath("ZenmeTix.Common.dll")).GetType("ZenmeTix.Common.Globals");
+            Type globals = Assembly.LoadFrom(Path.Combine(dir, "ZenmeTix.Common.dll")).GetType("ZenmeTix.Common.Globals");
             Version installed = Version.Parse((string)globals.GetField("strVersion").GetValue(null));
             return newest > installed ? 2 : 0;
         }

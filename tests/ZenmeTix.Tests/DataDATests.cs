@@ -31,6 +31,9 @@ namespace ZenmeTix.Tests
             DataBE anna = new DataDA().LoadDataByID(id);
             Assert.Equal(40, anna.INT4);
             Assert.Equal(new DateTime(2026, 12, 1, 8, 30, 0), anna.DATE1);
+            // A missing id after a load on the same adapter brings back nothing of the earlier reading
+            da.LoadDataByID(id);
+            Assert.Null(da.LoadDataByID("none").RESNAME);
 
             Assert.Single(da.LoadAllWithFilter(" WHERE INT1 > 130 ORDER BY RESNAME").Rows);
 
@@ -65,6 +68,12 @@ namespace ZenmeTix.Tests
 
             Database.Scalar("UPDATE RESSOURCES SET RESSCHEDID = 'S1' WHERE RESID = '" + id + "'");
             Assert.Equal(id, new RessourceDA().LoadRessourceBySchedID("S1").RESID);
+            // A missing id after a load on the same adapter is not answered with the earlier person
+            RessourceBE found = da.LoadRessourceBySchedID("S1");
+            Assert.Null(da.LoadRessourceByID("none").FIRSTNAME);
+            da.LoadRessourceByID(id);
+            Assert.Null(da.LoadRessourceBySchedID("none").FIRSTNAME);
+            Assert.Equal("Eva", found.FIRSTNAME);
 
             eva.CITY = "Thun";
             da.UpdateRessource(eva);
@@ -93,6 +102,8 @@ namespace ZenmeTix.Tests
             Assert.True(da.GetSelectListIsCardEntryPossibleID("Evening", "A"));
 
             SelectListBE be = da.LoadSingleSelectListByID(id);
+            Assert.Null(da.LoadSingleSelectListByID(-5).TEXT);
+            Assert.Equal("Evening", be.TEXT);
             be.TEXT = "Night";
             da.UpdateSelectList(be);
             Assert.Equal("Night", new SelectListDA().LoadSingleSelectListByID(id).TEXT);

@@ -84,7 +84,8 @@ namespace ZenmeTix.Tests
         [Fact]
         public void Start_UpdateNowStartsTheInstallAndExits_QuitEndsTheProcess()
         {
-            string dir = Path.GetDirectoryName(typeof(ProgramTests).Assembly.Location), log = Path.Combine(dir, "jvupdate.log");
+            // The updater and its files beside the started program, not in its working directory
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetDirectoryName(typeof(ProgramTests).Assembly.Location), "run")).FullName, log = Path.Combine(dir, "jvupdate.log");
             string db = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".fdb");
             Database.Create(db);
             File.WriteAllText(Path.Combine(dir, "jvupdate.txt"), "9.0");
@@ -99,13 +100,29 @@ namespace ZenmeTix.Tests
             File.Delete(db);
         }
 
+        [Fact]
+        public void DatabaseError_ShowsTheErrorReportDialogThenExits()
+        {
+            string db = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".fdb");
+            Database.Create(db);
+            Globals.strDbFile = db;
+            Database.Scalar("DROP TABLE DATA");
+            Database.Fresh();
+            Assert.Equal(255, RunProgram(db, "Please register this free copy", "&Register", "Check for new updates", "Cancel",
+                "A database error has occurred", "&OK", "^Error report$", "&Cancel", "No error report was sent", "&OK"));
+            // An e-mail address that cannot be read ends the program too
+            Assert.Equal(255, RunProgram(db, "A database error has occurred", "&OK", "^Error report$", "&OK", "is not valid", "&OK"));
+            File.Delete(db);
+        }
+
         /// <summary>Starts ZenmeTix.exe on the database file as a user does and, each time a window shows the
         /// given text, clicks the given button, as a user does, after a moment. Returns the program's exit code.</summary>
         private static int RunProgram(string dbFile, params string[] textThenButton)
         {
             string dir = Path.GetDirectoryName(typeof(ProgramTests).Assembly.Location), run = Path.Combine(dir, "run");
             Directory.CreateDirectory(run);
-            File.Copy(Path.Combine(dir, "ZenmeTix.exe"), Path.Combine(run, "ZenmeTix.exe"), true);
+            foreach (string file in new[] { "ZenmeTix.exe", "ZenmeTix.Common.dll", "jvupdate.exe" })
+                File.Copy(Path.Combine(dir, file), Path.Combine(run, file), true);
             File.WriteAllText(Path.Combine(run, "ZenmeTix.exe.config"), File.ReadAllText(Path.Combine(dir, "ZenmeTix.exe.config"))
                 .Replace("key=\"DbFile\" value=\"\"", "key=\"DbFile\" value=\"" + dbFile + "\""));
             System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo("mono", Path.Combine(run, "ZenmeTix.exe")) { UseShellExecute = false, WorkingDirectory = dir };

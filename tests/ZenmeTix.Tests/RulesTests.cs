@@ -132,21 +132,35 @@ namespace ZenmeTix.Tests
         public void UpdateDialog_UpToDateAvailableAndErrorFromTheUpdater()
         {
             string dir = Path.GetDirectoryName(typeof(RulesTests).Assembly.Location);
-            Environment.CurrentDirectory = dir;
+            // The updater beside the program is used whatever the working directory
+            Environment.CurrentDirectory = Path.GetTempPath();
             string versionFile = Path.Combine(dir, "jvupdate.txt");
-            foreach (var c in new[] { new { newest = "1.0", text = "AlreadyUpToDate" }, new { newest = "9.0", text = "UpdateAvailable" }, new { newest = (string)null, text = "UpdateError" } })
+            try
             {
-                File.Delete(versionFile);
-                if (c.newest != null) File.WriteAllText(versionFile, c.newest);
-                Ui.Run(() =>
+                foreach (var c in new[] { new { newest = "1.0", text = "AlreadyUpToDate" }, new { newest = "9.0", text = "UpdateAvailable" }, new { newest = (string)null, text = "UpdateError" } })
                 {
-                    using (Update u = new Update())
+                    File.Delete(versionFile);
+                    if (c.newest != null) File.WriteAllText(versionFile, c.newest);
+                    Ui.Run(() =>
                     {
-                        u.Show();
-                        Ui.Get<Button>(u, "btnStatus").PerformClick();
-                        Assert.Equal(JVHelper.ResourceHandler.GetString(c.text), Ui.Get<Label>(u, "lblMessage").Text);
-                    }
-                });
+                        using (Update u = new Update())
+                        using (Timer timer = new Timer { Interval = 10 })
+                        {
+                            u.Show();
+                            // The dialog shows the check's state while the updater runs
+                            string during = null;
+                            timer.Tick += (s, e) => during = during ?? Ui.Get<Label>(u, "lblMessage").Text;
+                            timer.Start();
+                            Ui.Get<Button>(u, "btnStatus").PerformClick();
+                            Assert.Equal(JVHelper.ResourceHandler.GetString("UpdateCheck"), during);
+                            Assert.Equal(JVHelper.ResourceHandler.GetString(c.text), Ui.Get<Label>(u, "lblMessage").Text);
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = dir;
             }
         }
     }
