@@ -94,7 +94,7 @@ namespace ZenmeTix.Presentation
             this.btnStatus.Name = "btnStatus";
             this.btnStatus.Size = new System.Drawing.Size(403, 41);
             this.btnStatus.TabIndex = 8;
-            this.btnStatus.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.btnStatus.Click += new System.EventHandler(this.btnStatus_Click);
 
             this.lblMessage.Appearance.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Bold);
             this.lblMessage.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;

@@ -25,7 +25,7 @@ namespace ZenmeTix.Presentation
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void simpleButton1_Click(object sender, System.EventArgs e)
+        private void btnStatus_Click(object sender, System.EventArgs e)
         {
             try
             {

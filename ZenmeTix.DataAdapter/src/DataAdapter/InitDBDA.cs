@@ -11,7 +11,7 @@ namespace ZenmeTix.DataAdapter
         /// </summary>
         public bool CheckIsFirstStartDB()
         {
-            int num = 0;
+            int intDBInitial = 0;
             FbConnection connection = new FbConnection(Common.ConnectionString);
             connection.Open();
             FbCommand command = new FbCommand();
@@ -19,7 +19,7 @@ namespace ZenmeTix.DataAdapter
             {
                 command.CommandText = "SELECT DBINITIAL FROM SYSTEM WHERE SYSID = '1'";
                 command.Connection = connection;
-                num = Convert.ToInt32(command.ExecuteScalar());
+                intDBInitial = Convert.ToInt32(command.ExecuteScalar());
             }
             catch (FbException exception)
             {
@@ -30,7 +30,7 @@ namespace ZenmeTix.DataAdapter
             {
                 connection.Close();
             }
-            if (num != 0)
+            if (intDBInitial != 0)
             {
                 return false;
             }
@@ -48,21 +48,21 @@ namespace ZenmeTix.DataAdapter
             FbTransaction transaction = connection.BeginTransaction();
             FbCommand command = new FbCommand();
             // One GUID serves as the new user's id and as its own creator and modifier.
-            string str = Guid.NewGuid().ToString();
+            string strUserID = Guid.NewGuid().ToString();
             try
             {
                 command.CommandText = "INSERT INTO USERS (USRID,USRGRPID,USRNAME,KEYWORD,LASTNAME,FIRSTNAME,CREDATE,CREUSER,NOTE,MODDATE,MODUSER,SETTINGS) VALUES (@USRID,@USRGRPID,@USRNAME,@KEYWORD,@LASTNAME,@FIRSTNAME,@CREDATE,@CREUSER,@NOTE,@MODDATE,@MODUSER,@SETTINGS)";
-                command.Parameters.AddWithValue("@USRID", str);
+                command.Parameters.AddWithValue("@USRID", strUserID);
                 command.Parameters.AddWithValue("@USRGRPID", "");
                 command.Parameters.AddWithValue("@USRNAME", "Admin");
                 command.Parameters.AddWithValue("@KEYWORD", "Gjt/OuLxa4LrMTCdDCPO5Q==");
                 command.Parameters.AddWithValue("@LASTNAME", "Admin");
                 command.Parameters.AddWithValue("@FIRSTNAME", "Admin");
                 command.Parameters.AddWithValue("@CREDATE", DateTime.Today);
-                command.Parameters.AddWithValue("@CREUSER", str);
+                command.Parameters.AddWithValue("@CREUSER", strUserID);
                 command.Parameters.AddWithValue("@NOTE", "");
                 command.Parameters.AddWithValue("@MODDATE", DateTime.Today);
-                command.Parameters.AddWithValue("@MODUSER", str);
+                command.Parameters.AddWithValue("@MODUSER", strUserID);
                 command.Parameters.AddWithValue("@SETTINGS", "");
                 command.Connection = connection;
                 command.Transaction = transaction;

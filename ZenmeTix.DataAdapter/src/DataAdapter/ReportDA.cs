@@ -41,11 +41,11 @@ namespace ZenmeTix.DataAdapter
                 myDataAdapter.Fill(myDataSet, "ID");
 
             }
-            catch (FbException p)
+            catch (FbException ex)
             {
                 // After a database error Fill has not run and the DataSet has no tables, so an
                 // empty table is returned.
-                Common.HandleDatabaseError(p, p.Message, p.StackTrace);
+                Common.HandleDatabaseError(ex, ex.Message, ex.StackTrace);
                 return new DataTable();
             }
             finally
@@ -96,9 +96,9 @@ namespace ZenmeTix.DataAdapter
                 myDataAdapter.Fill(myDataSet, "ID");
 
             }
-            catch (FbException p)
+            catch (FbException ex)
             {
-                Common.HandleDatabaseError(p, p.Message, p.StackTrace);
+                Common.HandleDatabaseError(ex, ex.Message, ex.StackTrace);
                 return new DataTable();
             }
             finally
@@ -145,9 +145,9 @@ namespace ZenmeTix.DataAdapter
                 myDataAdapter.Fill(myDataSet, "ID");
 
             }
-            catch (FbException p)
+            catch (FbException ex)
             {
-                Common.HandleDatabaseError(p, p.Message, p.StackTrace);
+                Common.HandleDatabaseError(ex, ex.Message, ex.StackTrace);
                 return new DataTable();
             }
             finally
@@ -200,9 +200,9 @@ namespace ZenmeTix.DataAdapter
                     reportBE = FillReportObject(myDataSSet.Tables[0], reportBE);
                 }
             }
-            catch (FbException p)
+            catch (FbException ex)
             {
-                Common.HandleDatabaseError(p, p.Message, p.StackTrace);
+                Common.HandleDatabaseError(ex, ex.Message, ex.StackTrace);
             }
             finally
             {
@@ -284,9 +284,9 @@ namespace ZenmeTix.DataAdapter
                 insertCommand.ExecuteNonQuery();
                 myFbTransaction.Commit();
             }
-            catch (FbException p)
+            catch (FbException ex)
             {
-                Common.HandleDatabaseError(p, p.Message, p.StackTrace);
+                Common.HandleDatabaseError(ex, ex.Message, ex.StackTrace);
                 return false;
             }
             finally
@@ -347,9 +347,9 @@ namespace ZenmeTix.DataAdapter
                 // 4. Commit the transaction.
                 myFbTransaction.Commit();
             }
-            catch (FbException p)
+            catch (FbException ex)
             {
-                Common.HandleDatabaseError(p, p.Message, p.StackTrace);
+                Common.HandleDatabaseError(ex, ex.Message, ex.StackTrace);
                 return false;
             }
             finally
@@ -391,9 +391,9 @@ namespace ZenmeTix.DataAdapter
                 insertCommand.ExecuteNonQuery();
                 myFbTransaction.Commit();
             }
-            catch (FbException p)
+            catch (FbException ex)
             {
-                Common.HandleDatabaseError(p, p.Message, p.StackTrace);
+                Common.HandleDatabaseError(ex, ex.Message, ex.StackTrace);
                 return false;
             }
             finally

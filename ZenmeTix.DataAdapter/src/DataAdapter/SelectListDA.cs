@@ -33,14 +33,14 @@ namespace ZenmeTix.DataAdapter
         {
             FbConnection connection = new FbConnection(Common.ConnectionString);
             connection.Open();
-            string str = "DELETE FROM SelectLists WHERE SELID = @SELID";
+            string strSQL = "DELETE FROM SelectLists WHERE SELID = @SELID";
             FbCommand command = new FbCommand();
             // Begun before the try, so a failure here escapes without the error handler and leaves
             // the opened connection unclosed.
             FbTransaction transaction = connection.BeginTransaction();
             try
             {
-                command.CommandText = str;
+                command.CommandText = strSQL;
                 command.Parameters.AddWithValue("@SELID", intID);
                 command.Connection = connection;
                 command.Transaction = transaction;
@@ -91,11 +91,11 @@ namespace ZenmeTix.DataAdapter
         public int GetSelectListID(string strText, string strArea)
         {
             FbConnection connection = new FbConnection(Common.ConnectionString);
-            string str = "SELECT SELID FROM SelectLists WHERE AREAID = @AREAID and TEXT = @TEXT";
+            string strSQL = "SELECT SELID FROM SelectLists WHERE AREAID = @AREAID and TEXT = @TEXT";
             FbCommand command = new FbCommand();
             try
             {
-                command.CommandText = str;
+                command.CommandText = strSQL;
                 command.CommandType = CommandType.Text;
                 command.Parameters.AddWithValue("@AREAID", strArea);
                 command.Parameters.AddWithValue("@TEXT", strText);
@@ -125,14 +125,14 @@ namespace ZenmeTix.DataAdapter
         public bool GetSelectListIsCardEntryPossibleID(string strText, string strArea)
         {
             FbConnection connection = new FbConnection(Common.ConnectionString);
-            string str = "SELECT * FROM SelectLists WHERE AREAID = @AREAID and TEXT = @TEXT";
+            string strSQL = "SELECT * FROM SelectLists WHERE AREAID = @AREAID and TEXT = @TEXT";
             FbCommand command = new FbCommand();
-            bool flag = false;
+            bool blnCardEntryPossible = false;
             using (DataTable table = new DataTable())
             {
                 try
                 {
-                    command.CommandText = str;
+                    command.CommandText = strSQL;
                     command.CommandType = CommandType.Text;
                     command.Parameters.AddWithValue("@AREAID", strArea);
                     command.Parameters.AddWithValue("@TEXT", strText);
@@ -144,7 +144,7 @@ namespace ZenmeTix.DataAdapter
                     {
                         if (table.Rows[0]["VALUE3"].ToString() == "1")
                         {
-                            flag = true;
+                            blnCardEntryPossible = true;
                         }
                     }
                 }
@@ -155,7 +155,7 @@ namespace ZenmeTix.DataAdapter
                 // Reached after a handled error as well, so the connection is closed on both
                 // paths; an exception other than FbException skips it.
                 connection.Close();
-                return flag;
+                return blnCardEntryPossible;
             }
         }
 
@@ -265,11 +265,11 @@ namespace ZenmeTix.DataAdapter
         public string GetSelectListText(int intID)
         {
             FbConnection connection = new FbConnection(Common.ConnectionString);
-            string str = "SELECT TEXT FROM SelectLists WHERE SELID = @SELID";
+            string strSQL = "SELECT TEXT FROM SelectLists WHERE SELID = @SELID";
             FbCommand command = new FbCommand();
             try
             {
-                command.CommandText = str;
+                command.CommandText = strSQL;
                 command.Parameters.AddWithValue("@SELID", intID);
                 command.CommandType = CommandType.Text;
                 FbParameter parameter = command.Parameters.Add("@TEXT", FbDbType.VarChar);
@@ -297,15 +297,15 @@ namespace ZenmeTix.DataAdapter
         {
             FbConnection connection = new FbConnection(Common.ConnectionString);
             connection.Open();
-            string str = "INSERT INTO SelectLists (";
+            string strSQL = "INSERT INTO SelectLists (";
             // Positional placeholders: the nine parameters below bind by the order in which they
             // are added, not by name, so that order must match this column list.
-            str = (str + "AREAID," + "TEXT," + "TEXT2," + "TEXT3," + "TEXT4," + "TEXT5," + "VALUE1," + "VALUE2," + "NOTE") + ") VALUES (?,?,?,?,?,?,?,?,?)";
+            strSQL = (strSQL + "AREAID," + "TEXT," + "TEXT2," + "TEXT3," + "TEXT4," + "TEXT5," + "VALUE1," + "VALUE2," + "NOTE") + ") VALUES (?,?,?,?,?,?,?,?,?)";
             FbCommand command = new FbCommand();
             FbTransaction transaction = connection.BeginTransaction();
             try
             {
-                command.CommandText = str;
+                command.CommandText = strSQL;
                 command.Parameters.AddWithValue("@AREAID", selectListBE.AREAID);
                 command.Parameters.AddWithValue("@TEXT", selectListBE.TEXT);
                 command.Parameters.AddWithValue("@TEXT2", selectListBE.TEXT2);
@@ -337,16 +337,16 @@ namespace ZenmeTix.DataAdapter
         {
             FbConnection connection = new FbConnection(Common.ConnectionString);
             connection.Open();
-            string str = "UPDATE SelectLists SET ";
+            string strSQL = "UPDATE SelectLists SET ";
             // SELID is both set and used in the WHERE clause with the same value, so the key never
             // changes; the row to change is the one named by selectListBE.SELID. If no row
             // matches, nothing is updated and true is still returned; a database error returns false.
-            str = (str + "SELID = @SELID," + "AREAID = @AREAID," + "TEXT = @TEXT," + "TEXT2 = @TEXT2," + "TEXT3 = @TEXT3," + "TEXT4 = @TEXT4," + "TEXT5 = @TEXT5," + "VALUE1 = @VALUE1," + "VALUE2 = @VALUE2," + "NOTE = @NOTE") + " WHERE SELID = @SELID";
+            strSQL = (strSQL + "SELID = @SELID," + "AREAID = @AREAID," + "TEXT = @TEXT," + "TEXT2 = @TEXT2," + "TEXT3 = @TEXT3," + "TEXT4 = @TEXT4," + "TEXT5 = @TEXT5," + "VALUE1 = @VALUE1," + "VALUE2 = @VALUE2," + "NOTE = @NOTE") + " WHERE SELID = @SELID";
             FbCommand command = new FbCommand();
             FbTransaction transaction = connection.BeginTransaction();
             try
             {
-                command.CommandText = str;
+                command.CommandText = strSQL;
                 command.Parameters.AddWithValue("@SELID", selectListBE.SELID);
                 command.Parameters.AddWithValue("@AREAID", selectListBE.AREAID);
                 command.Parameters.AddWithValue("@TEXT", selectListBE.TEXT);

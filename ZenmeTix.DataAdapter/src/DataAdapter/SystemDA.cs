@@ -238,7 +238,7 @@ namespace ZenmeTix.DataAdapter
                     FbDataAdapter da = new FbDataAdapter(cmdSelect);
                     da.Fill(ds, "Settings");
                     if (ds.Tables.Count == 1)
-                        this.FillUserGroupObject(ds);
+                        this.FillSystemSettingsObject(ds);
                 }
                 catch (FbException error)
                 {
@@ -306,12 +306,12 @@ namespace ZenmeTix.DataAdapter
         /// Fills the system settings object with the SETTINGS column of the first row in the DataSet.
         /// </summary>
         /// <param name="ds">DataSet object which contains the read settings.</param>
-        private void FillUserGroupObject(DataSet ds)
+        private void FillSystemSettingsObject(DataSet ds)
         {
             DataRow rs = ds.Tables[0].Rows[0];
             // A NULL SETTINGS column converts to an empty string through DBNull.ToString, which
             // sends it down the defaults path.
-            this.FillSettings((string)rs["SETTINGS"].ToString());
+            this.FillSettings(rs["SETTINGS"].ToString());
         }
 
 
