@@ -189,7 +189,7 @@ namespace ZenmeTix.BusinessEntities
                                                                                                                 strReturn = "Bemerkungen";
 
 
-            return strReturn; ;
+            return strReturn;
         }
 
         /// <summary>

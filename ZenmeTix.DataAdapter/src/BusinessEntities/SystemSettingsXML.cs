@@ -1,8 +1,5 @@
 using System;
 using System.Xml;
-using System.ComponentModel;
-using System.Drawing;
-using System.Xml.XPath;
 
 namespace ZenmeTix.BusinessEntities
 {
@@ -22,7 +19,6 @@ namespace ZenmeTix.BusinessEntities
                 // With the resolver set to null, external entities and DTDs in the stored text are
                 // not fetched while the XML is parsed.
                 doc.XmlResolver = null;
-                TypeConverter converter = TypeDescriptor.GetConverter(typeof(Font));
                 // The declaration is created but never inserted, so it has no effect on the parse.
                 doc.CreateXmlDeclaration("1.0", "utf-16", null);
                 doc.InnerXml = settings;
@@ -109,8 +105,6 @@ namespace ZenmeTix.BusinessEntities
         public static string SetXMLDocument(SystemSettingsBE systemSettingsBE)
         {
             XmlDocument xmlDoc = XMLUtility.createDoc();
-            TypeConverter converter = TypeDescriptor.GetConverter(typeof(Font));
-
             // The declaration is not appended, so the returned text starts directly with
             // <Settings>. This is what FillSettings relies on when it reads FirstChild.
             xmlDoc.CreateXmlDeclaration("1.0", "utf-16", null);
@@ -125,11 +119,7 @@ namespace ZenmeTix.BusinessEntities
             XmlElement child1 = xmlDoc.CreateElement("SettingsGenerell");
             root.AppendChild(child1);
 
-            XPathNavigator nav = xmlDoc.CreateNavigator();
-            // The node taken from the navigator is replaced on the next line, so only the newly
-            // created elements are used.
-            XmlNode node = ((IHasXmlNode)nav).GetNode();
-            node = xmlDoc.CreateNode(XmlNodeType.Element, "AutomaticUpdateCheck", "");
+            XmlNode node = xmlDoc.CreateNode(XmlNodeType.Element, "AutomaticUpdateCheck", "");
             node.InnerText = systemSettingsBE.SetGenerell.AutomaticUpdateCheck.ToString();
             child1.AppendChild(node);
 

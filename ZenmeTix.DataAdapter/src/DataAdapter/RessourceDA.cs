@@ -85,7 +85,6 @@ namespace ZenmeTix.DataAdapter
 			FbCommand command = new FbCommand();
 
 			bool blnWhereCrt = false;
-			bool blnOrCrt = false;
 
 			try
 			{
@@ -109,7 +108,6 @@ namespace ZenmeTix.DataAdapter
 						// Name and city filters are joined with OR, so a row matches when either
 						// one matches, not both.
 						strSQLString += (blnWhereCrt ? " OR (UPPER (CITY) LIKE @CITY)" : " (UPPER (CITY) LIKE @CITY)");
-						blnOrCrt = true;
 					}
 				}
 
